@@ -1,0 +1,18 @@
+namespace CreatureInvaders
+{
+#if WINDOWS || XBOX
+	static class Application
+	{
+		/// <summary>
+		/// The main entry point for the application.
+		/// </summary>
+		static void Main(string[] args)
+		{
+			using (Main game = new Main())
+			{
+				game.Run();
+			}
+		}
+	}
+#endif
+}

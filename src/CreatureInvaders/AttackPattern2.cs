@@ -1,0 +1,49 @@
+using System;
+using Microsoft.Xna.Framework;
+using XNACS1Lib;
+
+namespace CreatureInvaders
+{
+    /// <summary>
+    /// Spray of 4 to 9 single bullets, one per frame, each 2 ticks apart, within ±0.5 radians of
+    /// the aim.
+    /// </summary>
+    class AttackPattern2 : AttackPattern
+    {
+        public AttackPattern2(Vector2 target, Vector2 origin, BulletType type)
+        {
+            BulletType = type;
+
+            double orientation = Math.Atan2(target.Y - origin.Y, target.X - origin.X);
+
+            // RandomInt(4, 10) is used here as giving 4 to 9 frames.
+            int iterations = XNACS1Base.RandomInt(4, 10);
+
+            for (int i = 0; i < iterations; i++)
+            {
+                AttackFrame aFrame1 = new AttackFrame(2);
+                Bullet bullet4 = CreatureGame.BulletPool.GetItem();
+                bullet4.Type = type;
+                // Cos and sin take independent random offsets, so the vector is not unit length,
+                // and its direction is not exactly within ±0.5 rad.
+                bullet4.VelocityDirection = (new Vector2((float)Math.Cos(orientation + XNACS1Base.RandomFloat(-0.5f, 0.5f)), (float)Math.Sin(orientation + XNACS1Base.RandomFloat(-0.5f, 0.5f))));
+                bullet4.Speed = 1;
+                bullet4.ShouldTravel = true;
+                // The behaviour's direction is drawn separately from VelocityDirection above, so
+                // the two can differ. Speed drops by 0.1 every 3 ticks, from 1 down to at least
+                // 0.25.
+                bullet4.Behavior = new MovementBehaviorStraight(-0.1f, 3, 1f, 0.25f, new Vector2((float)Math.Cos(orientation + XNACS1Base.RandomFloat(-0.5f, 0.5f)), (float)Math.Sin(orientation + XNACS1Base.RandomFloat(-0.5f, 0.5f))));
+
+                aFrame1.addBullet(bullet4);
+
+                addFrame(aFrame1);
+            }
+            start();
+        }
+
+        public override AttackPattern create(Vector2 target, Vector2 origin, BulletType type)
+        {
+            return new AttackPattern2(target, origin, type);
+        }
+    }
+}
