@@ -8,26 +8,6 @@ using Microsoft.Xna.Framework.Media;
 
 namespace CreatureInvaders
 {
-    public enum BulletType { 
-            Needle,
-            Shell,
-            FireShell,
-            SteelBall,
-            LargeShell,
-            LargeFireShell,
-            icicle,
-            umbrella,
-            balloon,
-            baseball,
-            stickyIcicle,
-            rainShell,
-            rainSteelBall,
-            golfball,
-            fastFireShell,
-            fastSteelBall,
-            blank
-        };
-    
     class CreatureGame
     {
         public Player player { get; set; }

@@ -58,7 +58,7 @@ namespace CreatureInvaders
 
             // This placeholder bar is invisible and zero-sized. Subclasses replace it with the
             // real bar.
-            hp = new StatusBar( new XNACS1Rectangle(Vector2.Zero, 0, 0), 0, Color.TransparentWhite, Color.TransparentWhite);
+            hp = new StatusBar( new XNACS1Rectangle(Vector2.Zero, 0, 0), 0, Color.Transparent, Color.Transparent);
 
             //Behavior stuff -------------
             state = EnemyState.Idle;

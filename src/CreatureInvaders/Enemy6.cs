@@ -15,7 +15,7 @@ namespace CreatureInvaders
             texture.Height = texture.Width;
             boundingCircle.Radius = texture.Width / 2f;
             // The 20-point bar sits 0.5 above the sprite's top edge, centred on it.
-            hp = new StatusBar(new XNACS1Rectangle(new Vector2(texture.Center.X, texture.MaxBound.Y - 0.5f), 2.5f, 0.3f), 20, Microsoft.Xna.Framework.Graphics.Color.Red, Microsoft.Xna.Framework.Graphics.Color.GreenYellow);
+            hp = new StatusBar(new XNACS1Rectangle(new Vector2(texture.Center.X, texture.MaxBound.Y - 0.5f), 2.5f, 0.3f), 20, Color.Red, Color.GreenYellow);
             experience = 4;
 
             ActionFlee flee = new ActionFlee();

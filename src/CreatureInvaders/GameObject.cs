@@ -33,8 +33,8 @@ namespace CreatureInvaders
 
             boundingCircle = new XNACS1Circle();
             // The circle is kept transparent so it can stay in the visible set without being seen.
-            boundingCircle.CenterColor = Color.TransparentWhite;
-            boundingCircle.OutsideColor = Color.TransparentWhite;
+            boundingCircle.CenterColor = Color.Transparent;
+            boundingCircle.OutsideColor = Color.Transparent;
             boundingCircle.RemoveFromAutoDrawSet();
 
             boundingCircleOffset = Vector2.Zero;

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using XNACS1Lib;
+using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 
 

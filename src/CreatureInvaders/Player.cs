@@ -117,8 +117,8 @@ namespace CreatureInvaders {
                 center = XNACS1Base.GamePad.ThumbSticks.Left * 2;
             } else {
                 center = XNACS1Base.GamePad.ThumbSticks.Left;
-                boundingCircle.CenterColor = Color.TransparentWhite;
-                boundingCircle.OutsideColor = Color.TransparentWhite;
+                boundingCircle.CenterColor = Color.Transparent;
+                boundingCircle.OutsideColor = Color.Transparent;
             }
 
             // Move the player.

@@ -26,10 +26,10 @@ namespace CreatureInvaders
             total = 0;
             barRemaining = new XNACS1Rectangle();
             remaining = total;
-            barTotal.CenterColor = Color.TransparentWhite;
-            barTotal.OutsideColor = Color.TransparentWhite;
-            barRemaining.CenterColor = Color.TransparentWhite;
-            barRemaining.OutsideColor = Color.TransparentWhite;
+            barTotal.CenterColor = Color.Transparent;
+            barTotal.OutsideColor = Color.Transparent;
+            barRemaining.CenterColor = Color.Transparent;
+            barRemaining.OutsideColor = Color.Transparent;
         }
         public StatusBar(XNACS1Rectangle newBarTotal, int newTotal, Color totalColor, Color remainingColor)
         {
