@@ -132,6 +132,7 @@ namespace CreatureInvaders
             currentLevel = new Level0("level0");
 
             CreatureGame.VisibleSet.AddToSet(player.Texture);
+            CreatureGame.VisibleSet.AddToSet(player.BoundingCircle);
             CreatureGame.VisibleSet.AddToSet(statusWindow);
             capturedWindow.Show();
 
@@ -218,11 +219,9 @@ namespace CreatureInvaders
                                     // with a max multiplier of 4 gives a factor of 3. It keeps
                                     // counting every frame the bullet overlaps.
                                     e.Hp.Remaining -= ((b.BoundingCircle.Speed + b.Power) / modeMultiplier) * (1 + (int)(player.GrazeBar.Remaining / player.GrazeBar.Total * player.GrazeMultiplierMax));
-                                    // A bullet still overlapping an already-dead enemy can add it
-                                    // again. This list is iterated with Remove, so duplicates are
-                                    // harmless there, but AddCreature may be called more than
-                                    // once.
-                                    if (e.Hp.Remaining <= 0)
+                                    // An enemy already defeated this frame is not counted again
+                                    // when another bullet still overlaps it.
+                                    if (e.Hp.Remaining <= 0 && !removeEnemyTempList.Contains(e))
                                     {
                                         XNACS1Base.PlayACue("ShellKick");
                                         // Tier factor as in the damage formula; the raw experience

@@ -93,7 +93,7 @@ namespace CreatureInvaders
                 bullet2.VelocityDirection = new Vector2(0.0f, 1.0f);
                 bullet2.Speed = 0.07f;
                 bullet2.ShouldTravel = true;
-                bullet2.Origin = bullet.VelocityDirection * 2.0f;
+                bullet2.Origin = bullet2.VelocityDirection * 2.0f;
                 bullet2.Behavior = new MovementBehaviorStraight(0.01f, 1, bullet2.VelocityDirection);
                 attackFrame.addBullet(bullet2);
 

@@ -391,8 +391,8 @@ namespace CreatureInvaders
                 bullet4.Behavior = new MovementBehaviorStraight(Constants.DEFAULT_ZERO, Constants.DEFAULT_ZERO, bullet.Speed, Constants.DEFAULT_ZERO, bullet4.VelocityDirection);
                 // The pull is set once from positions at build time and does not follow later
                 // movement.
-                bullet4.PullVector = boundingCircle.Center - target;
-                bullet4.PullStrength = 0.3f;
+                bullet4.Behavior.PullVector = boundingCircle.Center - target;
+                bullet4.Behavior.PullStrength = 0.3f;
                 attackFrame1.addBullet(bullet4);
                 attackStraightShot.addFrame(attackFrame1);
             }

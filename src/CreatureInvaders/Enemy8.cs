@@ -178,7 +178,7 @@ namespace CreatureInvaders {
                 }
 
                 af.addBullet(getStraightBullet(BulletType.Stinger, 0.4f, direction, direction * 2, 0, 0, 0.4f, 0.4f));
-                af.addBullet(getStraightBullet(BulletType.Stinger, 0.4f, -direction, direction * 2, 0, 0, 0.4f, 0.4f));
+                af.addBullet(getStraightBullet(BulletType.Stinger, 0.4f, -direction, -direction * 2, 0, 0, 0.4f, 0.4f));
                 af.addBullet(getStraightBullet(BulletType.Stinger, 0.4f, direction2, direction2 * 2, 0, 0, 0.4f, 0.4f));
                 af.addBullet(getStraightBullet(BulletType.Stinger, 0.4f, -direction2, -direction2 * 2, 0, 0, 0.4f, 0.4f));
                 af.addBullet(getStraightBullet(BulletType.Stinger, 0.4f, direction3, direction3 * 2, 0, 0, 0.4f, 0.4f));
@@ -209,11 +209,11 @@ namespace CreatureInvaders {
             Vector2 targetPos2 = new Vector2(CreatureGame.PlayWindow.Min.X + (CreatureGame.PlayWindow.Max.X - CreatureGame.PlayWindow.Min.X) * XNACS1Lib.XNACS1Base.RandomFloat(0.9f, 0.95f),
                 CreatureGame.PlayWindow.Min.Y + (CreatureGame.PlayWindow.Max.Y - CreatureGame.PlayWindow.Min.Y) * XNACS1Lib.XNACS1Base.RandomFloat(0.1f, 0.12f));
             MovementBehavior mb2 = new MovementBehaviorMoveTo(boundingCircle.Center, targetPos2, 25, false, 1);
-            mb.Interval = 25;
+            mb2.Interval = 25;
             Vector2 targetPos3 = new Vector2(CreatureGame.PlayWindow.Min.X + (CreatureGame.PlayWindow.Max.X - CreatureGame.PlayWindow.Min.X) * XNACS1Lib.XNACS1Base.RandomFloat(0.1f, 0.9f),
                 CreatureGame.PlayWindow.Min.Y + (CreatureGame.PlayWindow.Max.Y - CreatureGame.PlayWindow.Min.Y) * XNACS1Lib.XNACS1Base.RandomFloat(0.6f, 0.93f));
             MovementBehavior mb3 = new MovementBehaviorMoveTo(boundingCircle.Center, targetPos3, 40, true, 0.8f);
-            mb.Interval = 40;
+            mb3.Interval = 40;
             actionChargeFromLeft.MovementPattern.addMovement(mb);
             actionChargeFromLeft.MovementPattern.addMovement(mb2);
             actionChargeFromLeft.MovementPattern.addMovement(mb3);
@@ -241,11 +241,11 @@ namespace CreatureInvaders {
             Vector2 targetPos2 = new Vector2(CreatureGame.PlayWindow.Min.X + (CreatureGame.PlayWindow.Max.X - CreatureGame.PlayWindow.Min.X) * XNACS1Lib.XNACS1Base.RandomFloat(0.07f, 0.13f),
                 CreatureGame.PlayWindow.Min.Y + (CreatureGame.PlayWindow.Max.Y - CreatureGame.PlayWindow.Min.Y) * XNACS1Lib.XNACS1Base.RandomFloat(0.1f, 0.12f));
             MovementBehavior mb2 = new MovementBehaviorMoveTo(boundingCircle.Center, targetPos2, 25, false, 1);
-            mb.Interval = 25;
+            mb2.Interval = 25;
             Vector2 targetPos3 = new Vector2(CreatureGame.PlayWindow.Min.X + (CreatureGame.PlayWindow.Max.X - CreatureGame.PlayWindow.Min.X) * XNACS1Lib.XNACS1Base.RandomFloat(0.1f, 0.9f),
                 CreatureGame.PlayWindow.Min.Y + (CreatureGame.PlayWindow.Max.Y - CreatureGame.PlayWindow.Min.Y) * XNACS1Lib.XNACS1Base.RandomFloat(0.6f, 0.93f));
             MovementBehavior mb3 = new MovementBehaviorMoveTo(boundingCircle.Center, targetPos3, 40, true, 0.8f);
-            mb.Interval = 40;
+            mb3.Interval = 40;
             actionChargeFromRight.MovementPattern.addMovement(mb);
             actionChargeFromRight.MovementPattern.addMovement(mb2);
             actionChargeFromRight.MovementPattern.addMovement(mb3);

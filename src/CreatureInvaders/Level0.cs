@@ -164,9 +164,7 @@ namespace CreatureInvaders
             H4.Speed = 1;
             H4.Origin = new Vector2(CreatureGame.PlayWindow.Min.X + (CreatureGame.PlayWindow.Max.X - CreatureGame.PlayWindow.Min.X) * .10f, CreatureGame.PlayWindow.Max.Y);
             H4.Interval = interval;
-            // H4 is given tmpAction3, the same Action instance that H3 uses, so both enemies hold
-            // that one object.
-            H4.BulletReaction = tmpAction3;
+            H4.BulletReaction = tmpAction4;
             H4.State = Enemy.EnemyState.ReactingToBullet;
             H4.CurrentAction = H4.BulletReaction;
             H4.FleeInterval = 2000;

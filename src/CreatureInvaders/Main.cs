@@ -38,8 +38,8 @@ namespace CreatureInvaders
             if (cGame.currentLevel.Finished)
             {
                 // The counter is raised before the switch. The first finished level leads to
-                // Level1, the next to Level2, and any other value, including 3 and above, restarts
-                // with Level0.
+                // Level1, the next to Level2, and any other value restarts with Level0 and sets the
+                // counter back to 0, so the three levels repeat in turn.
                 currentLevel++;
                 switch (currentLevel)
                 {
@@ -56,6 +56,7 @@ namespace CreatureInvaders
                         cGame.changeLevel(lv2);
                         break;
                     default:
+                        currentLevel = 0;
                         Level0 lv0 = new Level0("level0");
                         fBox.screenOn("box_lv0");
                         cGame.changeLevel(lv0);

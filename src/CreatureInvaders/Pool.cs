@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using Microsoft.Xna.Framework;
 
 namespace CreatureInvaders
 {
@@ -37,13 +38,15 @@ namespace CreatureInvaders
 
         /// <summary>
         /// Items not handed out by this pool, or already returned, are ignored, so a double return
-        /// is harmless.
+        /// is harmless. A returned item's Origin goes back to zero, since patterns treat it as an
+        /// offset from the shooter.
         /// </summary>
         public void ReturnItem(T item)
         {
             if (allocated.Contains(item))
             {
                 item.Hide();
+                item.Origin = Vector2.Zero;
                 allocated.Remove(item);
                 available.Add(item);
             }

@@ -12,11 +12,13 @@ namespace XNACS1Lib
             autoDrawSet.Items.AddLast(this);
         }
 
-        /// <summary>Appends p, which then leaves the list that drew it.</summary>
+        /// <summary>
+        /// Puts p at the end of the set, once: a member moves there, anything else leaves the
+        /// list that drew it.
+        /// </summary>
         public void AddToSet(XNACS1Primitive p)
         {
-            if (p.DrawnBy != Members)
-                p.Join(Members);
+            p.Join(Members);
         }
 
         /// <summary>p is drawn no more; it does not go back to the auto-draw set.</summary>
