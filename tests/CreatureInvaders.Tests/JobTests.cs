@@ -238,6 +238,8 @@ namespace CreatureInvaders.Tests
             {
                 game.Press(Keys.Space);
                 Player player = game.Player;
+                // Twin darts hit together, so the defeating frame has two darts on the enemy.
+                TestGame.Set(player, "level", 2);
                 Enemy e = StillEnemy(game, 1, new Vector2(player.BoundingCircle.CenterX, 30));
                 game.Hold(12, Keys.W);
                 Assert.InRange(e.Hp.Remaining, 0.01f, 99);

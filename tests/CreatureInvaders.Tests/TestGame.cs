@@ -22,6 +22,18 @@ namespace CreatureInvaders.Tests
             RunOneFrame();
         }
 
+        /// <summary>
+        /// Each game is left open to the end of the run, and held so that no finalizer frees its
+        /// graphics: MonoGame closes its OpenAL device when a game is disposed, and no later game
+        /// in the same process opens it again.
+        /// </summary>
+        static readonly List<TestGame> open = new List<TestGame>();
+
+        protected override void Dispose(bool disposing)
+        {
+            open.Add(this);
+        }
+
         protected override void ReadGamePad()
         {
             GamePad.Update(keys, default);
