@@ -167,9 +167,16 @@ namespace XNACS1Lib
             return cue;
         }
 
+        /// <summary>Plays the named sound once; when every voice is busy the cue is skipped.</summary>
         public static void PlayACue(string name)
         {
-            Cue(name).Play();
+            try
+            {
+                Cue(name).Play();
+            }
+            catch (InstancePlayLimitException)
+            {
+            }
         }
 
         /// <summary>Loops the named sound at the volume in place of what played; null stops it.</summary>
