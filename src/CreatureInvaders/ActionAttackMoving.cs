@@ -52,7 +52,10 @@ namespace CreatureInvaders
  			boundingCircle.ShouldTravel = true;
  			// The timer is advanced before shooting, so the interval check sees this frame.
  			attackTimer.incrementTimer();
-			base.update(type, ref boundingCircle, ref texture, ref attackPatternHash, target, ref enemyBulletList);
+			// Only the movement runs here; shoot advances the attack pattern once a frame.
+			if (movementPattern != null && !movementPattern.Finished) {
+				movementPattern.update(ref boundingCircle);
+			}
  			shoot(type, ref boundingCircle, ref texture, ref attackPatternHash, target, ref enemyBulletList);
  		}
  		/// <summary>

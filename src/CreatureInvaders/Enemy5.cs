@@ -263,8 +263,8 @@ namespace CreatureInvaders
                     {
                         case 1:
                             attackPattern = circleSweep;
-                            // circleSweep is reused, so it must be restarted each time; the built
-                            // patterns already start themselves.
+                            // circleSweep and randomExplosion are reused, so they must be restarted
+                            // each time; the built patterns already start themselves.
                             attackPattern.start();
                             break;
                         case 2:
@@ -273,6 +273,7 @@ namespace CreatureInvaders
                             break;
                         case 3:
                             attackPattern = randomExplosion;
+                            attackPattern.start();
                             break;
                         case 4:
                             buildPatternCrossCharge(target);

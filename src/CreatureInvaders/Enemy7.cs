@@ -380,7 +380,8 @@ namespace CreatureInvaders
                 AttackFrame attackFrame1 = new AttackFrame(Constants.DEFAULT_TWO);
                 Bullet bullet4 = CreatureGame.BulletPool.GetItem();
                 bullet4.Type = BulletType.WaterBlade;
-                bullet4.VelocityDirection = new Vector2((float)Math.Cos(angleOfRotation2 + XNACS1Base.RandomFloat(-1.0f, 1.0f)), (float)Math.Sin(angleOfRotation2 + XNACS1Base.RandomFloat(-1.0f, 1.0f)));
+                double scatter = angleOfRotation2 + XNACS1Base.RandomFloat(-1.0f, 1.0f);
+                bullet4.VelocityDirection = new Vector2((float)Math.Cos(scatter), (float)Math.Sin(scatter));
                 bullet4.Speed = 0.3f;
                 bullet4.ShouldTravel = true;
                 // Blade i starts 2.4·i along the aim line; e.g. blade 9 starts 21.6 units toward
@@ -388,7 +389,7 @@ namespace CreatureInvaders
                 bullet4.Origin = dir * 2.4f * i;
 
                 //add bullet gravity
-                bullet4.Behavior = new MovementBehaviorStraight(Constants.DEFAULT_ZERO, Constants.DEFAULT_ZERO, bullet.Speed, Constants.DEFAULT_ZERO, bullet4.VelocityDirection);
+                bullet4.Behavior = new MovementBehaviorStraight(Constants.DEFAULT_ZERO, Constants.DEFAULT_ZERO, bullet4.Speed, Constants.DEFAULT_ZERO, bullet4.VelocityDirection);
                 // The pull is set once from positions at build time and does not follow later
                 // movement.
                 bullet4.Behavior.PullVector = boundingCircle.Center - target;

@@ -76,9 +76,10 @@ namespace CreatureInvaders
             // Seperates the two circles in a realistic physics way by moving them away
             //from each other by depth of collision.
             float depth = c2.boundingCircle.Radius + boundingCircle.Radius - length;
-            // When both centers coincide, length is zero and n becomes NaN, so the separation
+            // When both centers coincide, length is zero and n stays zero, so the separation
             // below moves neither circle.
-            n /= length;
+            if (length > 0)
+                n /= length;
             if (depth > 0)
             {
                 // Each circle moves half the overlap. For radii 2 and 2 at distance 3, the depth

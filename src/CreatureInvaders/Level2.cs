@@ -566,7 +566,7 @@ namespace CreatureInvaders {
                     tmpEnemy28.Interval = tempInterval;
                     tmpEnemy28.BulletReaction = new ActionBumRush(0.8f, true);
                     tmpEnemy28.State = Enemy.EnemyState.ReactingToBullet;
-                    tmpEnemy28.CurrentAction = tmpEnemy27.BulletReaction;
+                    tmpEnemy28.CurrentAction = tmpEnemy28.BulletReaction;
                     tmpEnemy28.PlayerReactionDistance = 5.0f;
                     tmpEnemy28.BulletReactionDistance = 5.0f;
                     tmpEnemy28.FleeInterval = 600;
@@ -585,7 +585,7 @@ namespace CreatureInvaders {
                     tmpEnemy29.Interval = tempInterval;
                     tmpEnemy29.PlayerReaction = new ActionAttackWithDirection(new Vector2(0.0f, 1.0f));
                     tmpEnemy29.State = Enemy.EnemyState.ReactingToPlayer;
-                    tmpEnemy29.CurrentAction = tmpEnemy29.BulletReaction;
+                    tmpEnemy29.CurrentAction = tmpEnemy29.PlayerReaction;
                     tmpEnemy29.Hide();
                     this.enemyList.AddLast(tmpEnemy29);
 
@@ -605,7 +605,7 @@ namespace CreatureInvaders {
                     tmpEnemy30.Interval = tempInterval;
                     tmpEnemy30.PlayerReaction = new ActionAttackWithDirection(new Vector2(0.0f, 1.0f));
                     tmpEnemy30.State = Enemy.EnemyState.ReactingToPlayer;
-                    tmpEnemy30.CurrentAction = tmpEnemy29.BulletReaction;
+                    tmpEnemy30.CurrentAction = tmpEnemy30.PlayerReaction;
                     tmpEnemy30.Hide();
                     this.enemyList.AddLast(tmpEnemy30);
                 Enemy tmpEnemy31 = CreatureGame.EnemyHash.createIt(XNACS1Base.RandomInt(1,5));
@@ -616,7 +616,7 @@ namespace CreatureInvaders {
                     tmpEnemy31.Interval = tempInterval;
                     tmpEnemy31.PlayerReaction = new ActionAttackWithDirection(new Vector2(0.0f, 1.0f));
                     tmpEnemy31.State = Enemy.EnemyState.ReactingToPlayer;
-                    tmpEnemy31.CurrentAction = tmpEnemy29.BulletReaction;
+                    tmpEnemy31.CurrentAction = tmpEnemy31.PlayerReaction;
                     tmpEnemy31.Hide();
                     this.enemyList.AddLast(tmpEnemy31);
                     // This inner loop runs zero times for no i, since i starts at 1. Every row
@@ -671,7 +671,7 @@ namespace CreatureInvaders {
                     tmpEnemy34.Interval = tempInterval;
                     tmpEnemy34.BulletReaction = new ActionRunStraight(0.0f, 0, new Vector2(0.0f, 1.0f));
                     tmpEnemy34.State = Enemy.EnemyState.ReactingToBullet;
-                    tmpEnemy34.CurrentAction = tmpEnemy33.BulletReaction;
+                    tmpEnemy34.CurrentAction = tmpEnemy34.BulletReaction;
                     tmpEnemy34.Hide();
                     this.enemyList.AddLast(tmpEnemy34);
                     tempInterval+=1;

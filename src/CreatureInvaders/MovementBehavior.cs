@@ -151,7 +151,7 @@ namespace CreatureInvaders
             get { return pullVector; }
             // The pull vector is normalized so that PullStrength alone sets the distance. A zero
             // vector stays zero.
-            set { pullVector = value; pullVector.Normalize(); }
+            set { pullVector = value; if (pullVector != Vector2.Zero) pullVector.Normalize(); }
         }
         public float PullStrength
         {

@@ -84,10 +84,10 @@ namespace CreatureInvaders
 
             if (doesSlowDown)
             {
-                // The speed shrinks before use, so the first update already moves at travelSpeed
-                // times the multiplier, not the full first step.
-                travelSpeed *= slowDownMultiplier;
+                // The first update moves at the full travelSpeed; each later one at the
+                // multiplier times the last, as getTopSpeedMult sums them.
                 boundingCircle.Speed = travelSpeed;
+                travelSpeed *= slowDownMultiplier;
             }
             else
             {

@@ -149,6 +149,13 @@ namespace CreatureInvaders.Tests
                 Assert.Equal(CreatureGame.PlayWindow.Max.X, body.CenterX + body.Radius, 3);
                 Assert.Equal(CreatureGame.PlayWindow.Min.Y, body.CenterY - body.Radius, 3);
                 Assert.Equal(body.Center + game.Player.Offset, game.Player.Texture.Center);
+
+                // An enemy right on the player's centre pushes neither of them anywhere.
+                Vector2 at = body.Center;
+                StillEnemy(game, 1, at);
+                game.Hold(1);
+                Assert.Equal(at.X, body.CenterX, 3);
+                Assert.Equal(at.Y, body.CenterY, 3);
             }
         }
 

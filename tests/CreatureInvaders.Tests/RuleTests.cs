@@ -61,6 +61,24 @@ namespace CreatureInvaders.Tests
                 }
                 Assert.False(pattern.Finished);
                 Assert.Equal(new[] { 1, 6, 11, 13, 18 }, firedOn);
+
+                // A moving attacker runs its pattern once a frame too.
+                ActionAttackMoving mover = new ActionAttackMoving(new MovementBehaviorStraight(0, 0, new Vector2(0, -1)));
+                pattern.DoesLoop = false;
+                pattern.start();
+                mover.AttackPattern = pattern;
+                XNACS1Circle body = new XNACS1Circle();
+                XNACS1Rectangle look = new XNACS1Rectangle();
+                AttackPatternHash patterns = new AttackPatternHash();
+                firedOn.Clear();
+                for (int update = 1; update <= 11; update++)
+                {
+                    int before = fired.Count;
+                    mover.update(BulletType.Leaf, ref body, ref look, ref patterns, Vector2.Zero, ref fired);
+                    if (fired.Count > before)
+                        firedOn.Add(update);
+                }
+                Assert.Equal(new[] { 1, 6, 11 }, firedOn);
             }
         }
 
@@ -94,7 +112,7 @@ namespace CreatureInvaders.Tests
         }
 
         [Fact]
-        public void MovementBehavior_SpeedLandsOnItsBoundsEveryIntervalAndPullIsClamped()
+        public void MovementBehavior_SpeedLandsOnItsBoundsPullIsClampedAndASlowingMoveArrives()
         {
             XNACS1Circle circle = new XNACS1Circle();
             circle.Speed = 1.9f;
@@ -119,6 +137,22 @@ namespace CreatureInvaders.Tests
             Assert.Equal(0.8f, behavior.PullStrength);
             Assert.Equal(0.78f, circle.CenterX, 4);
             Assert.Equal(1.04f, circle.CenterY, 4);
+
+            // A zero pull stays zero and moves nothing.
+            Vector2 pulled = circle.Center;
+            behavior.PullVector = Vector2.Zero;
+            behavior.update(ref circle);
+            Assert.Equal(pulled, circle.Center);
+
+            // A slowing move covers the whole distance over its interval: 6.67 then 3.33.
+            circle.Center = Vector2.Zero;
+            MovementBehavior moveTo = new MovementBehaviorMoveTo(Vector2.Zero, new Vector2(10, 0), 2, true, 0.5f);
+            for (int i = 0; i < 2; i++)
+            {
+                moveTo.update(ref circle);
+                circle.Center += circle.Velocity;
+            }
+            Assert.Equal(10, circle.CenterX, 3);
         }
 
         [Fact]
@@ -154,7 +188,7 @@ namespace CreatureInvaders.Tests
         }
 
         [Fact]
-        public void Level0_ReleasesItsQueueInOrderOnScheduleAndFinishesOnlyLateAndEmpty()
+        public void Levels_Level0ReleasesItsQueueOnScheduleFinishesLateAndEmptyLevel2EnemiesStartOnTheirOwnReaction()
         {
             using (TestGame game = new TestGame())
             {
@@ -181,6 +215,15 @@ namespace CreatureInvaders.Tests
                 List<Enemy> none = new List<Enemy>();
                 level.Update(ref none);
                 Assert.True(level.Finished);
+
+                // Level2's enemies that start reacting start on their own reaction.
+                foreach (Enemy e in Items<Enemy>(new Level2("level0"), "enemyList"))
+                {
+                    if (e.State == Enemy.EnemyState.ReactingToBullet)
+                        Assert.Same(e.BulletReaction, e.CurrentAction);
+                    if (e.State == Enemy.EnemyState.ReactingToPlayer)
+                        Assert.Same(e.PlayerReaction, e.CurrentAction);
+                }
             }
         }
 
@@ -299,7 +342,7 @@ namespace CreatureInvaders.Tests
         }
 
         [Fact]
-        public void BossPatterns_BulletsStartOnTheirOwnSideBladesFallAndChargeLegsKeepTheirLength()
+        public void BossPatterns_BulletsStartOnTheirOwnSideBladesFallChargeLegsKeepTheirLengthReusedPatternsRestart()
         {
             using (TestGame game = new TestGame())
             {
@@ -312,8 +355,29 @@ namespace CreatureInvaders.Tests
                         foreach (Bullet b in frame.BulletList)
                             Assert.True(Vector2.Dot(b.Origin, b.VelocityDirection) > 0);
 
-                Action charge = TestGame.Get<Action>(enemy8, "actionChargeFromLeft");
-                Assert.Equal(new[] { 26, 25, 40, 0 }, Items<MovementBehavior>(charge.MovementPattern, "movementList").ConvertAll(m => m.Interval));
+                Call(enemy8, "buildActionChargeFromRight");
+                foreach (string side in new[] { "actionChargeFromLeft", "actionChargeFromRight" })
+                {
+                    Action charge = TestGame.Get<Action>(enemy8, side);
+                    Assert.Equal(new[] { 26, 25, 40, 0 }, Items<MovementBehavior>(charge.MovementPattern, "movementList").ConvertAll(m => m.Interval));
+                }
+
+                // Enemy5's explosion is reused: once run, it starts again when picked again.
+                Enemy enemy5 = CreatureGame.EnemyHash.createIt(5);
+                enemy5.Origin = new Vector2(50, 40);
+                AttackPattern explosion = TestGame.Get<AttackPattern>(enemy5, "randomExplosion");
+                List<Bullet> shots = new List<Bullet>();
+                while (!explosion.Finished)
+                    explosion.update(enemy5.BoundingCircle.Center, shots);
+                AttackPatternHash hash = new AttackPatternHash();
+                bool picked = false;
+                for (int i = 0; i < 5000 && !picked; i++)
+                {
+                    enemy5.update(new Vector2(50, 2), ref shots, new List<Bullet>(), ref hash);
+                    picked = TestGame.Get<AttackPattern>(enemy5, "attackPattern") == explosion;
+                }
+                Assert.True(picked);
+                Assert.False(explosion.Finished);
 
                 Enemy enemy7 = CreatureGame.EnemyHash.createIt(7);
                 enemy7.Origin = new Vector2(50, 60);
