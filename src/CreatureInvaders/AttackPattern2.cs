@@ -24,15 +24,17 @@ namespace CreatureInvaders
                 AttackFrame aFrame1 = new AttackFrame(2);
                 Bullet bullet4 = CreatureGame.BulletPool.GetItem();
                 bullet4.Type = type;
-                // Cos and sin take independent random offsets, so the vector is not unit length,
-                // and its direction is not exactly within ±0.5 rad.
-                bullet4.VelocityDirection = (new Vector2((float)Math.Cos(orientation + XNACS1Base.RandomFloat(-0.5f, 0.5f)), (float)Math.Sin(orientation + XNACS1Base.RandomFloat(-0.5f, 0.5f))));
+                // Cos and sin take one random offset, so the direction is a unit vector within
+                // ±0.5 rad.
+                double spread = orientation + XNACS1Base.RandomFloat(-0.5f, 0.5f);
+                bullet4.VelocityDirection = (new Vector2((float)Math.Cos(spread), (float)Math.Sin(spread)));
                 bullet4.Speed = 1;
                 bullet4.ShouldTravel = true;
                 // The behaviour's direction is drawn separately from VelocityDirection above, so
                 // the two can differ. Speed drops by 0.1 every 3 ticks, from 1 down to at least
                 // 0.25.
-                bullet4.Behavior = new MovementBehaviorStraight(-0.1f, 3, 1f, 0.25f, new Vector2((float)Math.Cos(orientation + XNACS1Base.RandomFloat(-0.5f, 0.5f)), (float)Math.Sin(orientation + XNACS1Base.RandomFloat(-0.5f, 0.5f))));
+                spread = orientation + XNACS1Base.RandomFloat(-0.5f, 0.5f);
+                bullet4.Behavior = new MovementBehaviorStraight(-0.1f, 3, 1f, 0.25f, new Vector2((float)Math.Cos(spread), (float)Math.Sin(spread)));
 
                 aFrame1.addBullet(bullet4);
 

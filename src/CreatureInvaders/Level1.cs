@@ -267,7 +267,8 @@ namespace CreatureInvaders
                     Action ac2 = new Action();
                     // Takes a random heading near straight up (1.57 radians, plus or minus 1.5),
                     // so the minions scatter upward.
-                    ac2.MovementPattern.addMovement(new MovementBehaviorStraight(-0.09f, 0, 1.3f, 0.005f, new Vector2((float)Math.Cos(1.57 + XNACS1Base.RandomFloat(-1.5f, 1.5f)), (float)Math.Sin(1.57 + XNACS1Base.RandomFloat(-1.5f, 1.5f)))));
+                    double heading = 1.57 + XNACS1Base.RandomFloat(-1.5f, 1.5f);
+                    ac2.MovementPattern.addMovement(new MovementBehaviorStraight(-0.09f, 0, 1.3f, 0.005f, new Vector2((float)Math.Cos(heading), (float)Math.Sin(heading))));
                     ac2.MovementPattern.DoesLoop = true;
                     ac2.MovementPattern.start();
                     ac2.RemoveFromField = true;

@@ -76,10 +76,14 @@ namespace CreatureInvaders
         {
             // Total of 0 divides by zero here. Remaining 25 of 100 on a 10 wide bar gives 2.5.
             barRemaining.Width = barTotal.Width * (remaining / total);
-            // Only the upper end is capped; a negative remaining is not clamped here.
+            // The width is capped at full, and a negative remaining draws an empty bar.
             if (barRemaining.Width > barTotal.Width)
             {
                 barRemaining.Width = barTotal.Width;
+            }
+            if (barRemaining.Width < 0)
+            {
+                barRemaining.Width = 0;
             }
             // Pinning both lower left corners makes the bar shrink toward the left edge.
             BarRemaining.LowerLeft = barTotal.LowerLeft;
