@@ -79,9 +79,9 @@ namespace testShooterv1 {
                 b2.VelocityDirection = new Vector2(0, 1);
                 b2.Speed = 0.07f;
                 b2.ShouldTravel = true;
-                // Both bullets start from b1's direction times 2, so they share a spawn point 2
-                // units below the boss.
-                b2.Origin = b1.VelocityDirection * 2;
+                // Each bullet starts 2 units out along its own direction, so this one starts
+                // above the boss.
+                b2.Origin = b2.VelocityDirection * 2;
                 b2.Behavior = new MovementBehaviorStraight(0.01f, 1, b2.VelocityDirection);
                 firstFrame.addBullet(b2);
 

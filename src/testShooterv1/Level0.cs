@@ -67,10 +67,7 @@ namespace testShooterv1 {
             shell1.Interval = spawnInterval;
             shell1.BulletReaction = action1;
             shell1.State = Enemy.EnemyState.ReactingToBullet;
-            // Shells 1 to 3 use shell8004's action as their current action, so that one Action
-            // object is shared by several creatures while their own reactions go unused until the
-            // state changes.
-            shell1.CurrentAction = shell8004.BulletReaction;
+            shell1.CurrentAction = shell1.BulletReaction;
 
             enemyShellList.AddLast(shell1);
 
@@ -90,7 +87,7 @@ namespace testShooterv1 {
             shell2.Interval = spawnInterval;
             shell2.BulletReaction = action8005;
             shell2.State = Enemy.EnemyState.ReactingToBullet;
-            shell2.CurrentAction = shell8004.BulletReaction;
+            shell2.CurrentAction = shell2.BulletReaction;
 
             enemyShellList.AddLast(shell2);
 
@@ -110,7 +107,7 @@ namespace testShooterv1 {
             shell3.Interval = spawnInterval;
             shell3.BulletReaction = action8006;
             shell3.State = Enemy.EnemyState.ReactingToBullet;
-            shell3.CurrentAction = shell8004.BulletReaction;
+            shell3.CurrentAction = shell3.BulletReaction;
 
             enemyShellList.AddLast(shell3);
 
@@ -244,9 +241,7 @@ namespace testShooterv1 {
             shell1004.Speed = 1f;
             shell1004.Center = Pos1004;
             shell1004.Interval = spawnInterval;
-            // shell1004 takes actionWrongMovment3, the same object shell1003 uses, so
-            // actionWrongMovment4 is built but never handed to any shell.
-            shell1004.BulletReaction = actionWrongMovment3;
+            shell1004.BulletReaction = actionWrongMovment4;
             shell1004.State = Enemy.EnemyState.ReactingToBullet;
             shell1004.CurrentAction = shell1004.BulletReaction;
             shell1004.FleeInterval = 2000;
@@ -298,9 +293,7 @@ namespace testShooterv1 {
             shell1006.Interval = spawnInterval;
             shell1006.BulletReaction = new ActionAttackStill();
             shell1006.State = Enemy.EnemyState.ReactingToBullet;
-            // This sets shell3's current action, not shell1006's, so shell1006 keeps whatever
-            // current action an EnemyShell starts with.
-            shell3.CurrentAction = shell1006.BulletReaction;
+            shell1006.CurrentAction = shell1006.BulletReaction;
 
             enemyShellList.AddLast(shell1006);
 

@@ -649,7 +649,7 @@ namespace testShooterv1
             enemyShell31.Interval = enemyGenerateInterval;
             enemyShell31.BulletReaction = new ActionBumRush(0.8f, true);
             enemyShell31.State = Enemy.EnemyState.ReactingToBullet;
-            enemyShell31.CurrentAction = enemyShell30.BulletReaction;
+            enemyShell31.CurrentAction = enemyShell31.BulletReaction;
             enemyShell31.PlayerReactionDistance = 5;
             enemyShell31.BulletReactionDistance = 5;
             enemyShell31.FleeInterval = 600;
@@ -682,7 +682,7 @@ namespace testShooterv1
             // their travel, and start in ReactingToPlayer.
             enemyShell32.PlayerReaction = new ActionAttackWithDirection(new Vector2(0, 1));
             enemyShell32.State = Enemy.EnemyState.ReactingToPlayer;
-            enemyShell32.CurrentAction = enemyShell32.BulletReaction;
+            enemyShell32.CurrentAction = enemyShell32.PlayerReaction;
             enemyShellList.AddLast(enemyShell32);
             
             // The first flank pair follows the leader 7 counts later, at 708.
@@ -704,7 +704,7 @@ namespace testShooterv1
                 enemyShell33.Interval = enemyGenerateInterval;
                 enemyShell33.PlayerReaction = new ActionAttackWithDirection(new Vector2(0, 1));
                 enemyShell33.State = Enemy.EnemyState.ReactingToPlayer;
-                enemyShell33.CurrentAction = enemyShell32.BulletReaction;
+                enemyShell33.CurrentAction = enemyShell33.PlayerReaction;
                 enemyShellList.AddLast(enemyShell33);
 
                 EnemyShell enemyShell34 = new EnemyShell();
@@ -716,7 +716,7 @@ namespace testShooterv1
                 enemyShell34.Interval = enemyGenerateInterval;
                 enemyShell34.PlayerReaction = new ActionAttackWithDirection(new Vector2(0, 1));
                 enemyShell34.State = Enemy.EnemyState.ReactingToPlayer;
-                enemyShell34.CurrentAction = enemyShell32.BulletReaction;
+                enemyShell34.CurrentAction = enemyShell34.PlayerReaction;
                 enemyShellList.AddLast(enemyShell34);
 
                 // Pass i adds i fillers, for 1 + 2 + … + 9 = 45 type 6 creatures in total.
@@ -1061,7 +1061,7 @@ namespace testShooterv1
             MovementBehavior mb19 = new MovementBehaviorMoveTo(StartingPos10, centerPos5, 10, false, 0.85f);
             mb19.Interval = 10;
             MovementBehavior mb20 = new MovementBehaviorMoveTo(centerPos5, endPos10, 30, true, 0.8f);
-            mb18.Interval = 30;
+            mb20.Interval = 30;
 
             Action action49 = new ActionAttackWithDirection(new Vector2(-1, 0));
             action49.MovementPattern.addMovement(mb19);

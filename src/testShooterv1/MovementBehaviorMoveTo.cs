@@ -77,10 +77,10 @@ namespace testShooterv1
 
             if (doesSlowDown == true)
             {
-                // Speed is multiplied before it is used, so the first step already moves at top
-                // speed × m. This is one factor less than the sum in getTopSpeedMult assumes.
-                travelSpeed = travelSpeed * slowDownMultiplier;
+                // The first step moves at top speed and each later one at m times the last, as
+                // the sum in getTopSpeedMult assumes.
                 boundingCircle.Speed = travelSpeed;
+                travelSpeed = travelSpeed * slowDownMultiplier;
             }
             else
             {

@@ -88,10 +88,14 @@ namespace testShooterv1
             // Width scales with the fraction left. For example, 30 of 100 on a 20-wide bar gives
             // 6. A total of 0 gives a non-finite width.
             barRemaining.Width = barTotal.Width * (remaining / total);
-            // Overheal is capped at full width. A negative remaining value is not clamped.
+            // Overheal is capped at full width, and a negative remaining value draws an empty bar.
             if (barRemaining.Width > barTotal.Width)
             {
                 barRemaining.Width = barTotal.Width;
+            }
+            if (barRemaining.Width < 0)
+            {
+                barRemaining.Width = 0;
             }
             // The bar is pinned to the total bar's lower-left corner so it shrinks from the right.
             BarRemaining.LowerLeft = barTotal.LowerLeft;
