@@ -13,8 +13,8 @@ namespace CreatureInvaders
     class Enemy5 : Enemy
     {
         /// <summary>
-        /// circleSweep and randomExplosion are built once and reused; dragShot and crossCharge are
-        /// rebuilt on every use because they aim at the target's position at that moment.
+        /// All four are rebuilt on every use, so no pool bullet of an earlier run is fired again;
+        /// dragShot and crossCharge also aim at the target's position at that moment.
         /// </summary>
         AttackPattern circleSweep, dragShot, randomExplosion, crossCharge;
 
@@ -262,9 +262,10 @@ namespace CreatureInvaders
                     switch (newPattern)
                     {
                         case 1:
+                            // A fired bullet goes back to the pool and may be handed to another
+                            // owner, so circleSweep and randomExplosion are built again each time.
+                            circleSweep = new AttackPatternCircleSweep(BulletType.Hailstone);
                             attackPattern = circleSweep;
-                            // circleSweep and randomExplosion are reused, so they must be restarted
-                            // each time; the built patterns already start themselves.
                             attackPattern.start();
                             break;
                         case 2:
@@ -272,8 +273,8 @@ namespace CreatureInvaders
                             attackPattern = dragShot;
                             break;
                         case 3:
+                            randomExplosion = new AttackPatternRandomExplosion(BulletType.Hailstone);
                             attackPattern = randomExplosion;
-                            attackPattern.start();
                             break;
                         case 4:
                             buildPatternCrossCharge(target);

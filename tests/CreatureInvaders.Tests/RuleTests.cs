@@ -342,7 +342,7 @@ namespace CreatureInvaders.Tests
         }
 
         [Fact]
-        public void BossPatterns_BulletsStartOnTheirOwnSideBladesFallChargeLegsKeepTheirLengthReusedPatternsRestart()
+        public void BossPatterns_BulletsStartOnTheirOwnSideBladesFallChargeLegsKeepTheirLengthExplosionFiresAfresh()
         {
             using (TestGame game = new TestGame())
             {
@@ -362,22 +362,25 @@ namespace CreatureInvaders.Tests
                     Assert.Equal(new[] { 26, 25, 40, 0 }, Items<MovementBehavior>(charge.MovementPattern, "movementList").ConvertAll(m => m.Interval));
                 }
 
-                // Enemy5's explosion is reused: once run, it starts again when picked again.
+                // Enemy5's explosion, once run, fires again when picked again, and not with the
+                // bullets of the run before, which went back to the pool.
                 Enemy enemy5 = CreatureGame.EnemyHash.createIt(5);
                 enemy5.Origin = new Vector2(50, 40);
                 AttackPattern explosion = TestGame.Get<AttackPattern>(enemy5, "randomExplosion");
                 List<Bullet> shots = new List<Bullet>();
                 while (!explosion.Finished)
                     explosion.update(enemy5.BoundingCircle.Center, shots);
+                List<Bullet> firstRun = new List<Bullet>(shots);
                 AttackPatternHash hash = new AttackPatternHash();
-                bool picked = false;
-                for (int i = 0; i < 5000 && !picked; i++)
+                AttackPattern again = null;
+                for (int i = 0; i < 5000 && again == null; i++)
                 {
                     enemy5.update(new Vector2(50, 2), ref shots, new List<Bullet>(), ref hash);
-                    picked = TestGame.Get<AttackPattern>(enemy5, "attackPattern") == explosion;
+                    again = TestGame.Get<AttackPattern>(enemy5, "attackPattern") as AttackPatternRandomExplosion;
                 }
-                Assert.True(picked);
-                Assert.False(explosion.Finished);
+                Assert.False(again.Finished);
+                foreach (AttackFrame frame in Items<AttackFrame>(again, "attackFrameList"))
+                    Assert.All(frame.BulletList, b => Assert.DoesNotContain(b, firstRun));
 
                 Enemy enemy7 = CreatureGame.EnemyHash.createIt(7);
                 enemy7.Origin = new Vector2(50, 60);
