@@ -13,7 +13,7 @@ namespace CreatureInvaders
     class Enemy5 : Enemy
     {
         /// <summary>
-        /// All four are rebuilt on every use, so no pool bullet of an earlier run is fired again;
+        /// All four are built on every use, so no pool bullet of an earlier run is fired again;
         /// dragShot and crossCharge also aim at the target's position at that moment.
         /// </summary>
         AttackPattern circleSweep, dragShot, randomExplosion, crossCharge;
@@ -45,10 +45,6 @@ namespace CreatureInvaders
             attackTimer = new EventTimer(XNACS1Base.RandomInt(20, 120));
 
             experience = 1000;
-
-            // patterns
-            circleSweep = new AttackPatternCircleSweep(BulletType.Hailstone);
-            randomExplosion = new AttackPatternRandomExplosion(BulletType.Hailstone);
         }
 
         /// <summary>
@@ -263,10 +259,10 @@ namespace CreatureInvaders
                     {
                         case 1:
                             // A fired bullet goes back to the pool and may be handed to another
-                            // owner, so circleSweep and randomExplosion are built again each time.
+                            // owner, so circleSweep and randomExplosion are built each time, and
+                            // start themselves as the other patterns do.
                             circleSweep = new AttackPatternCircleSweep(BulletType.Hailstone);
                             attackPattern = circleSweep;
-                            attackPattern.start();
                             break;
                         case 2:
                             buildPatternDragShot(target);

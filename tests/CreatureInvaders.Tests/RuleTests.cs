@@ -366,18 +366,25 @@ namespace CreatureInvaders.Tests
                 // bullets of the run before, which went back to the pool.
                 Enemy enemy5 = CreatureGame.EnemyHash.createIt(5);
                 enemy5.Origin = new Vector2(50, 40);
-                AttackPattern explosion = TestGame.Get<AttackPattern>(enemy5, "randomExplosion");
                 List<Bullet> shots = new List<Bullet>();
-                while (!explosion.Finished)
-                    explosion.update(enemy5.BoundingCircle.Center, shots);
-                List<Bullet> firstRun = new List<Bullet>(shots);
                 AttackPatternHash hash = new AttackPatternHash();
-                AttackPattern again = null;
-                for (int i = 0; i < 5000 && again == null; i++)
+                AttackPattern previous = null, first = null, again = null;
+                for (int i = 0; i < 10000 && again == null; i++)
                 {
                     enemy5.update(new Vector2(50, 2), ref shots, new List<Bullet>(), ref hash);
-                    again = TestGame.Get<AttackPattern>(enemy5, "attackPattern") as AttackPatternRandomExplosion;
+                    AttackPattern now = TestGame.Get<AttackPattern>(enemy5, "attackPattern");
+                    if (previous == null && now is AttackPatternRandomExplosion)
+                    {
+                        if (first == null)
+                            first = now;
+                        else
+                            again = now;
+                    }
+                    previous = now;
                 }
+                List<Bullet> firstRun = new List<Bullet>();
+                foreach (AttackFrame frame in Items<AttackFrame>(first, "attackFrameList"))
+                    firstRun.AddRange(frame.BulletList);
                 Assert.False(again.Finished);
                 foreach (AttackFrame frame in Items<AttackFrame>(again, "attackFrameList"))
                     Assert.All(frame.BulletList, b => Assert.DoesNotContain(b, firstRun));
