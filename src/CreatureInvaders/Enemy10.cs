@@ -136,7 +136,7 @@ namespace CreatureInvaders
             for (int i = 0; i < length; i++)
             {
                 // A frame value of zero makes these frames follow each other with no wait.
-                attackFrame = new AttackFrame(Constants.DEFAULT_ZERO);
+                attackFrame = new AttackFrame(0);
 
                 //Bullet configuration
                 bullet = CreatureGame.BulletPool.GetItem();

@@ -342,7 +342,7 @@ namespace CreatureInvaders
             Vector2 dir = target - boundingCircle.Center;
             dir.Normalize();
 
-            AttackFrame attackFrame = new AttackFrame(Constants.DEFAULT_THREE);
+            AttackFrame attackFrame = new AttackFrame(3);
             Bullet bullet = CreatureGame.BulletPool.GetItem();
             bullet.Type = BulletType.Feather;
             bullet.VelocityDirection = new Vector2((float)Math.Cos(angleOfRotation), (float)Math.Sin(angleOfRotation));
@@ -377,7 +377,7 @@ namespace CreatureInvaders
             
             for (int i = 0; i < 10; i++)
             {
-                AttackFrame attackFrame1 = new AttackFrame(Constants.DEFAULT_TWO);
+                AttackFrame attackFrame1 = new AttackFrame(2);
                 Bullet bullet4 = CreatureGame.BulletPool.GetItem();
                 bullet4.Type = BulletType.WaterBlade;
                 double scatter = angleOfRotation2 + XNACS1Base.RandomFloat(-1.0f, 1.0f);
@@ -389,7 +389,7 @@ namespace CreatureInvaders
                 bullet4.Origin = dir * 2.4f * i;
 
                 //add bullet gravity
-                bullet4.Behavior = new MovementBehaviorStraight(Constants.DEFAULT_ZERO, Constants.DEFAULT_ZERO, bullet4.Speed, Constants.DEFAULT_ZERO, bullet4.VelocityDirection);
+                bullet4.Behavior = new MovementBehaviorStraight(0, 0, bullet4.Speed, 0, bullet4.VelocityDirection);
                 // The pull is set once from positions at build time and does not follow later
                 // movement.
                 bullet4.Behavior.PullVector = boundingCircle.Center - target;
