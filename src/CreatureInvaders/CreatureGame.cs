@@ -293,7 +293,7 @@ namespace CreatureInvaders
                         e.Hp.BarTotal.TopOfAutoDrawSet();
                         e.Hp.BarRemaining.TopOfAutoDrawSet();
                         e.CurrentAction.arrangeTextures(e.Texture);
-                        if (e.outOfPlayBounds((float)1) && e.CurrentAction.RemoveFromField)
+                        if (e.outOfPlayBounds(1f) && e.CurrentAction.RemoveFromField)
                         {
                             removeEnemyTempList.Add(e);
                             VisibleSet.RemoveFromSet(e.Texture);

@@ -19,7 +19,7 @@ namespace CreatureInvaders {
             b2Tx, b2TxSel,
             b3Tx, b3TxSel ) {
                 cGame = gameInput;
-                visible = false; ;
+                visible = false;
         }
         
         public override void Update() {

@@ -314,7 +314,7 @@ namespace CreatureInvaders
 
         }
 
-        public override CreatureInvaders.Enemy create()
+        public override Enemy create()
         {
             return new Enemy10();
         }

@@ -126,9 +126,9 @@ namespace CreatureInvaders
             Action tmpAction3 = new Action();
             MovementBehavior bLeft3 = new MovementBehaviorStraight(0, 0, 1, 0, new Vector2(0, -1));
             // Vertical legs of 60 ticks each make this enemy bob up and down.
-            bLeft3.Interval = (int)(30 * 2);
+            bLeft3.Interval = 60;
             MovementBehavior bRight3 = new MovementBehaviorStraight(0, 0, 1, 0, new Vector2(0, 1));
-            bRight3.Interval = (int)(30 * 2);
+            bRight3.Interval = 60;
             tmpAction3.MovementPattern.addMovement(bLeft3);
             tmpAction3.MovementPattern.addMovement(bRight3);
             tmpAction3.MovementPattern.DoesLoop = true;
@@ -150,9 +150,9 @@ namespace CreatureInvaders
 
             Action tmpAction4 = new Action();
             MovementBehavior bLeft4 = new MovementBehaviorStraight(0, 0, 1, 0, new Vector2(0, -1));
-            bLeft4.Interval = (int)(30 * 2);
+            bLeft4.Interval = 60;
             MovementBehavior bRight4 = new MovementBehaviorStraight(0, 0, 1, 0, new Vector2(0, 1));
-            bRight4.Interval = (int)(30 * 2);
+            bRight4.Interval = 60;
             tmpAction4.MovementPattern.addMovement(bLeft4);
             tmpAction4.MovementPattern.addMovement(bRight4);
             tmpAction4.MovementPattern.DoesLoop = true;

@@ -32,7 +32,7 @@ namespace CreatureInvaders {
             // drawn 0.5 above the hit circle through boundingCircleOffset.
             boundingCircle.Center = new Vector2(center.X, 2f);
             boundingCircle.Radius = 0.4f;
-            texture.Center = boundingCircle.Center; ;
+            texture.Center = boundingCircle.Center;
             texture.Width = 2f;
             texture.Height = 2f;
             texture.Texture = "player1";
