@@ -124,13 +124,13 @@ namespace CreatureInvaders
 
             interval += 100;
             Action tmpAction3 = new Action();
-            MovementBehavior bLeft3 = new MovementBehaviorStraight(0, 0, 1, 0, new Vector2(0, -1));
+            MovementBehavior bDown3 = new MovementBehaviorStraight(0, 0, 1, 0, new Vector2(0, -1));
             // Vertical legs of 60 ticks each make this enemy bob up and down.
-            bLeft3.Interval = 60;
-            MovementBehavior bRight3 = new MovementBehaviorStraight(0, 0, 1, 0, new Vector2(0, 1));
-            bRight3.Interval = 60;
-            tmpAction3.MovementPattern.addMovement(bLeft3);
-            tmpAction3.MovementPattern.addMovement(bRight3);
+            bDown3.Interval = 60;
+            MovementBehavior bUp3 = new MovementBehaviorStraight(0, 0, 1, 0, new Vector2(0, 1));
+            bUp3.Interval = 60;
+            tmpAction3.MovementPattern.addMovement(bDown3);
+            tmpAction3.MovementPattern.addMovement(bUp3);
             tmpAction3.MovementPattern.DoesLoop = true;
             tmpAction3.MovementPattern.start();
 
@@ -149,12 +149,12 @@ namespace CreatureInvaders
 
 
             Action tmpAction4 = new Action();
-            MovementBehavior bLeft4 = new MovementBehaviorStraight(0, 0, 1, 0, new Vector2(0, -1));
-            bLeft4.Interval = 60;
-            MovementBehavior bRight4 = new MovementBehaviorStraight(0, 0, 1, 0, new Vector2(0, 1));
-            bRight4.Interval = 60;
-            tmpAction4.MovementPattern.addMovement(bLeft4);
-            tmpAction4.MovementPattern.addMovement(bRight4);
+            MovementBehavior bDown4 = new MovementBehaviorStraight(0, 0, 1, 0, new Vector2(0, -1));
+            bDown4.Interval = 60;
+            MovementBehavior bUp4 = new MovementBehaviorStraight(0, 0, 1, 0, new Vector2(0, 1));
+            bUp4.Interval = 60;
+            tmpAction4.MovementPattern.addMovement(bDown4);
+            tmpAction4.MovementPattern.addMovement(bUp4);
             tmpAction4.MovementPattern.DoesLoop = true;
             tmpAction4.MovementPattern.start();
 
