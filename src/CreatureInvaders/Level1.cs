@@ -338,22 +338,22 @@ namespace CreatureInvaders
             interval += 240;
             // A lone wanderer. The 3 × 1200 = 3600 gap after it matches its FleeInterval of 3600,
             // so the next wave is timed to its departure.
-            Enemy geee = CreatureGame.EnemyHash.createIt(7);
-            geee.ShouldTravel = true;
-            geee.VelocityDirection = new Vector2(0, -1);
-            geee.Speed = 1.0f;
-            geee.Origin = new Vector2(CreatureGame.PlayWindow.Min.X + (CreatureGame.PlayWindow.Max.X - CreatureGame.PlayWindow.Min.X) * XNACS1Base.RandomFloat(), CreatureGame.PlayWindow.Max.Y);
-            geee.Interval = interval;
+            Enemy wanderer = CreatureGame.EnemyHash.createIt(7);
+            wanderer.ShouldTravel = true;
+            wanderer.VelocityDirection = new Vector2(0, -1);
+            wanderer.Speed = 1.0f;
+            wanderer.Origin = new Vector2(CreatureGame.PlayWindow.Min.X + (CreatureGame.PlayWindow.Max.X - CreatureGame.PlayWindow.Min.X) * XNACS1Base.RandomFloat(), CreatureGame.PlayWindow.Max.Y);
+            wanderer.Interval = interval;
 
-            geee.Idle = new LinkedList<Action>();
+            wanderer.Idle = new LinkedList<Action>();
             // On an empty list, AddFirst gives the same single-node list as AddLast.
-            geee.Idle.AddFirst(new ActionWander(20, 40));
-            geee.CurrentIdleAction = geee.Idle.First;
-            geee.CurrentAction = geee.CurrentIdleAction.Value;
-            geee.FleeInterval = 3600;
-            geee.Hide();
+            wanderer.Idle.AddFirst(new ActionWander(20, 40));
+            wanderer.CurrentIdleAction = wanderer.Idle.First;
+            wanderer.CurrentAction = wanderer.CurrentIdleAction.Value;
+            wanderer.FleeInterval = 3600;
+            wanderer.Hide();
 
-            enemyList.AddLast(geee);
+            enemyList.AddLast(wanderer);
             interval += 3 * 1200;
 
             Enemy ea = CreatureGame.EnemyHash.createIt(1);

@@ -111,7 +111,7 @@ namespace CreatureInvaders
         }
 
         /*GET/SET*/
-        public Vector2 EndDirection
+        public Vector2 EndLocation
         {
             get { return endLocation; }
             set { endLocation = value; }
