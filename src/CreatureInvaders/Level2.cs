@@ -681,18 +681,18 @@ namespace CreatureInvaders {
                     tempInterval+=100;
 
             // Thirty charging creatures share Interval 891. The two random picks choose the edge:
-            // when rundom is 1, the enemy enters from a side edge (left if rundom2 is 1, otherwise
+            // when direction is 1, the enemy enters from a side edge (left if side is 1, otherwise
             // right), at a random height. For any other value, it enters from the bottom edge (if
-            // rundom2 is 1) or the top edge, at a random width.
+            // side is 1) or the top edge, at a random width.
             for(int i=0;i<30;i++){
-                int rundom = XNACS1Base.RandomInt(1,3);
-                int rundom2 = XNACS1Base.RandomInt(1,3);
+                int direction = XNACS1Base.RandomInt(1,3);
+                int side = XNACS1Base.RandomInt(1,3);
                 Enemy tmpEnemy35 = CreatureGame.EnemyHash.createIt(6);
                     tmpEnemy35.ShouldTravel = true;
                     tmpEnemy35.VelocityDirection = new Vector2(1.0f, 1.0f);
                     tmpEnemy35.Speed = 0.5f;
-                    tmpEnemy35.Origin = rundom==1 ? rundom2==1 ? new Vector2(CreatureGame.PlayWindow.Min.X, CreatureGame.PlayWindow.Min.Y + (CreatureGame.PlayWindow.Max.Y-CreatureGame.PlayWindow.Min.Y) * XNACS1Base.RandomFloat()) : new Vector2(CreatureGame.PlayWindow.Max.X, CreatureGame.PlayWindow.Min.Y + (CreatureGame.PlayWindow.Max.Y-CreatureGame.PlayWindow.Min.Y) * XNACS1Base.RandomFloat())
-                                                : rundom2==1 ? new Vector2(CreatureGame.PlayWindow.Min.X +  (CreatureGame.PlayWindow.Max.X-CreatureGame.PlayWindow.Min.X) * XNACS1Base.RandomFloat(), CreatureGame.PlayWindow.Min.Y) : new Vector2(CreatureGame.PlayWindow.Min.X +  (CreatureGame.PlayWindow.Max.X-CreatureGame.PlayWindow.Min.X) * XNACS1Base.RandomFloat(), CreatureGame.PlayWindow.Max.Y);
+                    tmpEnemy35.Origin = direction==1 ? side==1 ? new Vector2(CreatureGame.PlayWindow.Min.X, CreatureGame.PlayWindow.Min.Y + (CreatureGame.PlayWindow.Max.Y-CreatureGame.PlayWindow.Min.Y) * XNACS1Base.RandomFloat()) : new Vector2(CreatureGame.PlayWindow.Max.X, CreatureGame.PlayWindow.Min.Y + (CreatureGame.PlayWindow.Max.Y-CreatureGame.PlayWindow.Min.Y) * XNACS1Base.RandomFloat())
+                                                : side==1 ? new Vector2(CreatureGame.PlayWindow.Min.X +  (CreatureGame.PlayWindow.Max.X-CreatureGame.PlayWindow.Min.X) * XNACS1Base.RandomFloat(), CreatureGame.PlayWindow.Min.Y) : new Vector2(CreatureGame.PlayWindow.Min.X +  (CreatureGame.PlayWindow.Max.X-CreatureGame.PlayWindow.Min.X) * XNACS1Base.RandomFloat(), CreatureGame.PlayWindow.Max.Y);
                     tmpEnemy35.Interval = tempInterval;
                     tmpEnemy35.PlayerReaction = new ActionBumRush(1f, false);
                     tmpEnemy35.State = Enemy.EnemyState.ReactingToPlayer;
@@ -724,20 +724,20 @@ namespace CreatureInvaders {
             tempInterval+=60;
 
             // incoming1 is on the left edge at 80% height and incoming2 is on the right edge at
-            // 20% height. Both paths meet at the window centre, equals, and then split toward
+            // 20% height. Both paths meet at center, the window centre, and then split toward
             // opposite inner points.
             Vector2 incoming1 = new Vector2(CreatureGame.PlayWindow.Min.X, CreatureGame.PlayWindow.Min.Y + (CreatureGame.PlayWindow.Max.Y-CreatureGame.PlayWindow.Min.Y) * 0.8f);
             Vector2 incoming2 = new Vector2(CreatureGame.PlayWindow.Max.X, CreatureGame.PlayWindow.Min.Y + (CreatureGame.PlayWindow.Max.Y-CreatureGame.PlayWindow.Min.Y) * 0.2f);
-            Vector2 equals = new Vector2(CreatureGame.PlayWindow.Min.X + (CreatureGame.PlayWindow.Max.X-CreatureGame.PlayWindow.Min.X) * 0.5f, CreatureGame.PlayWindow.Min.Y + (CreatureGame.PlayWindow.Max.Y-CreatureGame.PlayWindow.Min.Y) * 0.5f );
-            Vector2 leaveRight = new Vector2(CreatureGame.PlayWindow.Min.X + (CreatureGame.PlayWindow.Max.X-CreatureGame.PlayWindow.Min.X) * 0.2f, CreatureGame.PlayWindow.Min.Y + (CreatureGame.PlayWindow.Max.Y-CreatureGame.PlayWindow.Min.Y) * 0.2f);
-            Vector2 leaveLeft = new Vector2(CreatureGame.PlayWindow.Min.X + (CreatureGame.PlayWindow.Max.X-CreatureGame.PlayWindow.Min.X) * 0.8f, CreatureGame.PlayWindow.Min.Y + (CreatureGame.PlayWindow.Max.Y-CreatureGame.PlayWindow.Min.Y) * 0.8f);
+            Vector2 center = new Vector2(CreatureGame.PlayWindow.Min.X + (CreatureGame.PlayWindow.Max.X-CreatureGame.PlayWindow.Min.X) * 0.5f, CreatureGame.PlayWindow.Min.Y + (CreatureGame.PlayWindow.Max.Y-CreatureGame.PlayWindow.Min.Y) * 0.5f );
+            Vector2 leave1 = new Vector2(CreatureGame.PlayWindow.Min.X + (CreatureGame.PlayWindow.Max.X-CreatureGame.PlayWindow.Min.X) * 0.2f, CreatureGame.PlayWindow.Min.Y + (CreatureGame.PlayWindow.Max.Y-CreatureGame.PlayWindow.Min.Y) * 0.2f);
+            Vector2 leave2 = new Vector2(CreatureGame.PlayWindow.Min.X + (CreatureGame.PlayWindow.Max.X-CreatureGame.PlayWindow.Min.X) * 0.8f, CreatureGame.PlayWindow.Min.Y + (CreatureGame.PlayWindow.Max.Y-CreatureGame.PlayWindow.Min.Y) * 0.8f);
 
             // The move-to steps run for 10 and then 30 ticks. Each step's Interval is set to the
             // same number it was constructed with, and the two values are kept equal in every path
             // below.
-            MovementBehavior action1 = new MovementBehaviorMoveTo(incoming1, equals,10,false,0.85f);
+            MovementBehavior action1 = new MovementBehaviorMoveTo(incoming1, center,10,false,0.85f);
             action1.Interval = 10;
-            MovementBehavior action2 = new MovementBehaviorMoveTo(equals, leaveRight,30, true,0.8f);
+            MovementBehavior action2 = new MovementBehaviorMoveTo(center, leave1,30, true,0.8f);
             action2.Interval = 30;
             // Each Action object built here is assigned to exactly one enemy below. A second enemy
             // would share the same pattern state.
@@ -755,9 +755,9 @@ namespace CreatureInvaders {
             // departed enemy does not keep the level from ending.
             the1.RemoveFromField = true;
 
-            MovementBehavior action3 = new MovementBehaviorMoveTo(incoming2, equals,10,false,0.85f);
+            MovementBehavior action3 = new MovementBehaviorMoveTo(incoming2, center,10,false,0.85f);
             action3.Interval = 10;
-            MovementBehavior action4 = new MovementBehaviorMoveTo(equals, leaveLeft,30, true,0.8f);
+            MovementBehavior action4 = new MovementBehaviorMoveTo(center, leave2,30, true,0.8f);
             action4.Interval = 30;
             Action the2 = new Action();
             the2.MovementPattern.addMovement(action3);
@@ -797,32 +797,32 @@ namespace CreatureInvaders {
             // Four lanes are drawn at random heights between 40% and 90%. Each lane has a left
             // point, a right point (r, same Y), and a centre point (e, same Y), so an enemy from
             // either edge travels horizontally to the centre of its lane.
-            Vector2 leaveRight1 = new Vector2(CreatureGame.PlayWindow.Min.X, CreatureGame.PlayWindow.Min.Y + (CreatureGame.PlayWindow.Max.Y-CreatureGame.PlayWindow.Min.Y) * XNACS1Base.RandomFloat(0.4f, 0.9f));
+            Vector2 incoming1_0 = new Vector2(CreatureGame.PlayWindow.Min.X, CreatureGame.PlayWindow.Min.Y + (CreatureGame.PlayWindow.Max.Y-CreatureGame.PlayWindow.Min.Y) * XNACS1Base.RandomFloat(0.4f, 0.9f));
             Vector2 incoming1_1 = new Vector2(CreatureGame.PlayWindow.Min.X, CreatureGame.PlayWindow.Min.Y + (CreatureGame.PlayWindow.Max.Y-CreatureGame.PlayWindow.Min.Y) * XNACS1Base.RandomFloat(0.4f, 0.9f));
             Vector2 incoming1_2 = new Vector2(CreatureGame.PlayWindow.Min.X, CreatureGame.PlayWindow.Min.Y + (CreatureGame.PlayWindow.Max.Y-CreatureGame.PlayWindow.Min.Y) * XNACS1Base.RandomFloat(0.4f, 0.9f));
             Vector2 incoming1_3 = new Vector2(CreatureGame.PlayWindow.Min.X, CreatureGame.PlayWindow.Min.Y + (CreatureGame.PlayWindow.Max.Y-CreatureGame.PlayWindow.Min.Y) * XNACS1Base.RandomFloat(0.4f, 0.9f));
-            Vector2 leaveLeft1 = new Vector2(CreatureGame.PlayWindow.Max.X, leaveRight1.Y);
+            Vector2 incoming1_0r = new Vector2(CreatureGame.PlayWindow.Max.X, incoming1_0.Y);
             Vector2 incoming1_1r = new Vector2(CreatureGame.PlayWindow.Max.X, incoming1_1.Y);
             Vector2 incoming1_2r = new Vector2(CreatureGame.PlayWindow.Max.X, incoming1_2.Y);
             Vector2 incoming1_3r = new Vector2(CreatureGame.PlayWindow.Max.X, incoming1_3.Y);
-            Vector2 leaver1 = new Vector2(CreatureGame.PlayWindow.Min.X + (CreatureGame.PlayWindow.Max.X-CreatureGame.PlayWindow.Min.X) * 0.5f, leaveRight1.Y);
+            Vector2 incoming1_0e = new Vector2(CreatureGame.PlayWindow.Min.X + (CreatureGame.PlayWindow.Max.X-CreatureGame.PlayWindow.Min.X) * 0.5f, incoming1_0.Y);
             Vector2 incoming1_1e = new Vector2(CreatureGame.PlayWindow.Min.X + (CreatureGame.PlayWindow.Max.X-CreatureGame.PlayWindow.Min.X) * 0.5f, incoming1_1.Y);
             Vector2 incoming1_2e = new Vector2(CreatureGame.PlayWindow.Min.X + (CreatureGame.PlayWindow.Max.X-CreatureGame.PlayWindow.Min.X) * 0.5f, incoming1_2.Y);
             Vector2 incoming1_3e = new Vector2(CreatureGame.PlayWindow.Min.X + (CreatureGame.PlayWindow.Max.X-CreatureGame.PlayWindow.Min.X) * 0.5f, incoming1_3.Y);
             // The exit points for the left-entering enemies lie at 25–30% of the width. Those for
             // the right-entering enemies lie at 70–85%. Each has a ±5 vertical jitter from its
             // lane.
-            Vector2 leaveT1 = new Vector2(CreatureGame.PlayWindow.Min.X + (CreatureGame.PlayWindow.Max.X-CreatureGame.PlayWindow.Min.X) * XNACS1Base.RandomFloat(0.25f, 0.3f), leaveRight1.Y + XNACS1Base.RandomFloat(-5.0f,5.0f));
+            Vector2 leave1_0T = new Vector2(CreatureGame.PlayWindow.Min.X + (CreatureGame.PlayWindow.Max.X-CreatureGame.PlayWindow.Min.X) * XNACS1Base.RandomFloat(0.25f, 0.3f), incoming1_0.Y + XNACS1Base.RandomFloat(-5.0f,5.0f));
             Vector2 leave1_1T = new Vector2(CreatureGame.PlayWindow.Min.X + (CreatureGame.PlayWindow.Max.X-CreatureGame.PlayWindow.Min.X) * XNACS1Base.RandomFloat(0.25f, 0.3f), incoming1_1.Y + XNACS1Base.RandomFloat(-5.0f,5.0f));
             Vector2 leave1_2T = new Vector2(CreatureGame.PlayWindow.Min.X + (CreatureGame.PlayWindow.Max.X-CreatureGame.PlayWindow.Min.X) * XNACS1Base.RandomFloat(0.25f, 0.3f), incoming1_2.Y + XNACS1Base.RandomFloat(-5.0f,5.0f));
             Vector2 leave1_3T = new Vector2(CreatureGame.PlayWindow.Min.X + (CreatureGame.PlayWindow.Max.X-CreatureGame.PlayWindow.Min.X) * XNACS1Base.RandomFloat(0.25f, 0.3f), incoming1_3.Y + XNACS1Base.RandomFloat(-5.0f,5.0f));
-            Vector2 leaveTz1 = new Vector2(CreatureGame.PlayWindow.Min.X + (CreatureGame.PlayWindow.Max.X-CreatureGame.PlayWindow.Min.X) * XNACS1Base.RandomFloat(0.7f,0.85f), leaveRight1.Y + XNACS1Base.RandomFloat(-5.0f,5.0f));
+            Vector2 leave1_0 = new Vector2(CreatureGame.PlayWindow.Min.X + (CreatureGame.PlayWindow.Max.X-CreatureGame.PlayWindow.Min.X) * XNACS1Base.RandomFloat(0.7f,0.85f), incoming1_0.Y + XNACS1Base.RandomFloat(-5.0f,5.0f));
             Vector2 leave1_1 = new Vector2(CreatureGame.PlayWindow.Min.X + (CreatureGame.PlayWindow.Max.X-CreatureGame.PlayWindow.Min.X) * XNACS1Base.RandomFloat(0.7f,0.85f), incoming1_1.Y + XNACS1Base.RandomFloat(-5.0f,5.0f));
             Vector2 leave1_2 = new Vector2(CreatureGame.PlayWindow.Min.X + (CreatureGame.PlayWindow.Max.X-CreatureGame.PlayWindow.Min.X) * XNACS1Base.RandomFloat(0.7f,0.85f), incoming1_2.Y + XNACS1Base.RandomFloat(-5.0f,5.0f));
             Vector2 leave1_3 = new Vector2(CreatureGame.PlayWindow.Min.X + (CreatureGame.PlayWindow.Max.X-CreatureGame.PlayWindow.Min.X) * XNACS1Base.RandomFloat(0.7f,0.85f), incoming1_3.Y + XNACS1Base.RandomFloat(-5.0f,5.0f));
-            MovementBehavior action1_0 = new MovementBehaviorMoveTo(leaveRight1, leaver1, 10, false, 0.85f);
+            MovementBehavior action1_0 = new MovementBehaviorMoveTo(incoming1_0, incoming1_0e, 10, false, 0.85f);
             action1_0.Interval = 10;
-            MovementBehavior action1_1 = new MovementBehaviorMoveTo(leaver1, leaveT1, 30, true, 0.8f);
+            MovementBehavior action1_1 = new MovementBehaviorMoveTo(incoming1_0e, leave1_0T, 30, true, 0.8f);
             action1_1.Interval = 30;
             // This attack action fires rightward for enemies coming from the left. The mirrored
             // set below fires leftward.
@@ -871,9 +871,9 @@ namespace CreatureInvaders {
             the1n_3.MovementPattern.start();
             the1n_3.RemoveFromField = true;
 
-            MovementBehavior action2_0 = new MovementBehaviorMoveTo(leaveLeft1, leaver1, 10, false, 0.85f);
+            MovementBehavior action2_0 = new MovementBehaviorMoveTo(incoming1_0r, incoming1_0e, 10, false, 0.85f);
             action2_0.Interval = 10;
-            MovementBehavior action2_1 = new MovementBehaviorMoveTo(leaver1, leaveTz1, 30, true, 0.8f);
+            MovementBehavior action2_1 = new MovementBehaviorMoveTo(incoming1_0e, leave1_0, 30, true, 0.8f);
             action2_1.Interval = 30;
             Action the2n = new ActionAttackWithDirection(new Vector2(-1.0f, 0.0f));
             the2n.MovementPattern.addMovement(action2_0);
@@ -926,7 +926,7 @@ namespace CreatureInvaders {
                     tmpEnemy42.ShouldTravel = true;
                     tmpEnemy42.VelocityDirection = new Vector2(1.0f, 0.0f);
                     tmpEnemy42.Speed = 1f;
-                    tmpEnemy42.Origin = leaveRight1;
+                    tmpEnemy42.Origin = incoming1_0;
                     tmpEnemy42.Interval = tempInterval;
                     tmpEnemy42.PlayerReaction = the1n;
                     tmpEnemy42.State = Enemy.EnemyState.ReactingToPlayer;
@@ -974,7 +974,7 @@ namespace CreatureInvaders {
                     tmpEnemy46.ShouldTravel = true;
                     tmpEnemy46.VelocityDirection = new Vector2(-1.0f, 0.0f);
                     tmpEnemy46.Speed = 1f;
-                    tmpEnemy46.Origin = leaveLeft1;
+                    tmpEnemy46.Origin = incoming1_0r;
                     tmpEnemy46.Interval = tempInterval;
                     tmpEnemy46.PlayerReaction = the2n;
                     tmpEnemy46.State = Enemy.EnemyState.ReactingToPlayer;
@@ -1059,8 +1059,8 @@ namespace CreatureInvaders {
            // Fifteen fast enemies of random type enter from random points along the top edge,
            // starting in their bullet-reaction state.
            for(int i=0;i<15;i++){
-                int rundom = XNACS1Base.RandomInt(1,3);
-                int rundom2 = XNACS1Base.RandomInt(1,3);
+                int direction = XNACS1Base.RandomInt(1,3);
+                int side = XNACS1Base.RandomInt(1,3);
                 Enemy tmpEnemy53 = CreatureGame.EnemyHash.createIt(XNACS1Base.RandomInt(1,5));
                     tmpEnemy53.ShouldTravel = true;
                     tmpEnemy53.VelocityDirection = new Vector2(1.0f, 1.0f);
@@ -1082,13 +1082,13 @@ namespace CreatureInvaders {
             // Thirty enemies use the same edge choice as the wave at 891. This time the charge is
             // their idle action, not a reaction.
             for(int i=0;i<30;i++){
-                int rundom = XNACS1Base.RandomInt(1,3);
-                int rundom2 = XNACS1Base.RandomInt(1,3);
+                int direction = XNACS1Base.RandomInt(1,3);
+                int side = XNACS1Base.RandomInt(1,3);
                 Enemy tmpEnemy54 = CreatureGame.EnemyHash.createIt(XNACS1Base.RandomInt(1,5));
                     tmpEnemy54.ShouldTravel = true;
                     tmpEnemy54.VelocityDirection = new Vector2(1.0f, 1.0f);
                     tmpEnemy54.Speed = 0.5f;
-                    tmpEnemy54.Origin = rundom==1 ? rundom2==1 ? new Vector2(CreatureGame.PlayWindow.Min.X, CreatureGame.PlayWindow.Min.Y + (CreatureGame.PlayWindow.Max.Y-CreatureGame.PlayWindow.Min.Y) * XNACS1Base.RandomFloat()) : new Vector2(CreatureGame.PlayWindow.Max.X, CreatureGame.PlayWindow.Min.Y + (CreatureGame.PlayWindow.Max.Y-CreatureGame.PlayWindow.Min.Y) * XNACS1Base.RandomFloat()): rundom2==1 ? new Vector2(CreatureGame.PlayWindow.Min.X + (CreatureGame.PlayWindow.Max.X-CreatureGame.PlayWindow.Min.X) * XNACS1Base.RandomFloat(), CreatureGame.PlayWindow.Min.Y) : new Vector2(CreatureGame.PlayWindow.Min.X + (CreatureGame.PlayWindow.Max.X-CreatureGame.PlayWindow.Min.X) * XNACS1Base.RandomFloat(), CreatureGame.PlayWindow.Max.Y);
+                    tmpEnemy54.Origin = direction==1 ? side==1 ? new Vector2(CreatureGame.PlayWindow.Min.X, CreatureGame.PlayWindow.Min.Y + (CreatureGame.PlayWindow.Max.Y-CreatureGame.PlayWindow.Min.Y) * XNACS1Base.RandomFloat()) : new Vector2(CreatureGame.PlayWindow.Max.X, CreatureGame.PlayWindow.Min.Y + (CreatureGame.PlayWindow.Max.Y-CreatureGame.PlayWindow.Min.Y) * XNACS1Base.RandomFloat()): side==1 ? new Vector2(CreatureGame.PlayWindow.Min.X + (CreatureGame.PlayWindow.Max.X-CreatureGame.PlayWindow.Min.X) * XNACS1Base.RandomFloat(), CreatureGame.PlayWindow.Min.Y) : new Vector2(CreatureGame.PlayWindow.Min.X + (CreatureGame.PlayWindow.Max.X-CreatureGame.PlayWindow.Min.X) * XNACS1Base.RandomFloat(), CreatureGame.PlayWindow.Max.Y);
                     tmpEnemy54.Interval = tempInterval;  
                     tmpEnemy54.Idle = new LinkedList<Action>();
                     tmpEnemy54.Idle.AddLast(new ActionBumRush(0.7f, true));
@@ -1105,13 +1105,13 @@ namespace CreatureInvaders {
 
             // Forty fast enemies use the same edge choice and a short flee interval of 80.
             for(int i=0;i<40;i++){
-                int rundom = XNACS1Base.RandomInt(1,3);
-                int rundom2 = XNACS1Base.RandomInt(1,3);
+                int direction = XNACS1Base.RandomInt(1,3);
+                int side = XNACS1Base.RandomInt(1,3);
                 Enemy tmpEnemy55 = CreatureGame.EnemyHash.createIt(XNACS1Base.RandomInt(1,5));
                     tmpEnemy55.ShouldTravel = true;
                     tmpEnemy55.VelocityDirection = new Vector2(1.0f, 1.0f);
                     tmpEnemy55.Speed = 1.3f;
-                    tmpEnemy55.Origin = rundom==1 ? rundom2==1 ? new Vector2(CreatureGame.PlayWindow.Min.X, CreatureGame.PlayWindow.Min.Y + (CreatureGame.PlayWindow.Max.Y-CreatureGame.PlayWindow.Min.Y) * XNACS1Base.RandomFloat()) : new Vector2(CreatureGame.PlayWindow.Max.X, CreatureGame.PlayWindow.Min.Y + (CreatureGame.PlayWindow.Max.Y-CreatureGame.PlayWindow.Min.Y) * XNACS1Base.RandomFloat()): rundom2==1 ? new Vector2(CreatureGame.PlayWindow.Min.X + (CreatureGame.PlayWindow.Max.X-CreatureGame.PlayWindow.Min.X) * XNACS1Base.RandomFloat(), CreatureGame.PlayWindow.Min.Y) : new Vector2(CreatureGame.PlayWindow.Min.X + (CreatureGame.PlayWindow.Max.X-CreatureGame.PlayWindow.Min.X) * XNACS1Base.RandomFloat(), CreatureGame.PlayWindow.Max.Y);
+                    tmpEnemy55.Origin = direction==1 ? side==1 ? new Vector2(CreatureGame.PlayWindow.Min.X, CreatureGame.PlayWindow.Min.Y + (CreatureGame.PlayWindow.Max.Y-CreatureGame.PlayWindow.Min.Y) * XNACS1Base.RandomFloat()) : new Vector2(CreatureGame.PlayWindow.Max.X, CreatureGame.PlayWindow.Min.Y + (CreatureGame.PlayWindow.Max.Y-CreatureGame.PlayWindow.Min.Y) * XNACS1Base.RandomFloat()): side==1 ? new Vector2(CreatureGame.PlayWindow.Min.X + (CreatureGame.PlayWindow.Max.X-CreatureGame.PlayWindow.Min.X) * XNACS1Base.RandomFloat(), CreatureGame.PlayWindow.Min.Y) : new Vector2(CreatureGame.PlayWindow.Min.X + (CreatureGame.PlayWindow.Max.X-CreatureGame.PlayWindow.Min.X) * XNACS1Base.RandomFloat(), CreatureGame.PlayWindow.Max.Y);
                     tmpEnemy55.Interval = tempInterval;     
                     tmpEnemy55.State = Enemy.EnemyState.ReactingToBullet;
                     tmpEnemy55.CurrentAction = tmpEnemy55.BulletReaction;
