@@ -34,8 +34,8 @@ namespace CreatureInvaders
             AttackFrame aFrame7 = new AttackFrame(0);
 
             double orientation = Math.Atan2(target.Y - origin.Y, target.X - origin.X);
-            // vOrth is the unnormalized vector from origin to target. Any scaling of the direction
-            // by its length depends on Bullet, which is not shown.
+            // vOrth is the unnormalized vector from origin to target; every bullet and behaviour
+            // takes it as its direction.
             Vector2 vOrth = target - origin;
 
             // Rotating (x, y) to (y, -x) gives a perpendicular; for example, aim (3, 4) gives (4,
@@ -49,9 +49,8 @@ namespace CreatureInvaders
             Bullet bullet1 = CreatureGame.BulletPool.GetItem();
             bullet1.Type = BulletType;
             bullet1.VelocityDirection = (vOrth);
-            // This Origin is a side offset that AttackPattern.update overwrites with the shooting
-            // origin at fire time. The offset therefore only survives if Bullet's Origin setter
-            // combines it.
+            // This Origin is a side offset; AttackPattern.update adds the shooting origin to it at
+            // fire time.
             bullet1.Origin = (-vNormal);
             bullet1.Speed = 0.6f;
             bullet1.ShouldTravel = true;

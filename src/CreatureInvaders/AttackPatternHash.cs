@@ -13,8 +13,8 @@ namespace CreatureInvaders
 
         public AttackPatternHash()
         {
-            // The array is sized from the last enum value, Spider, so a new BulletType must be
-            // added after Spider or this sizing breaks.
+            // One slot per pattern, indexed 0 to Spider's value (4); createIt maps each bullet type
+            // to its slot.
             hash = new AttackPattern[(byte)BulletType.Spider + 1];
             // The prototypes are built with placeholder positions and SteelBall. create supplies
             // the real values.

@@ -323,8 +323,8 @@ namespace CreatureInvaders
                 ge.Interval = interval;
                 // These skip any idle list and start in the bullet reaction at once.
                 ge.State = Enemy.EnemyState.ReactingToBullet;
-                // No BulletReaction is assigned in this file, so this uses whatever the created
-                // enemy already carries.
+                // No BulletReaction is assigned here, so this uses whatever the created enemy
+                // already carries.
                 ge.CurrentAction = ge.BulletReaction;
                 ge.PlayerReactionDistance = 3.0f;
                 ge.BulletReactionDistance = 3.0f;
