@@ -76,8 +76,8 @@ namespace CreatureInvaders
         public void shoot(Vector2 target, ref List<Bullet> enemyBulletList, ref AttackPatternHash attackPatternHash)
         {
             
-            // Only one pattern runs at a time. A new one is picked off-screen-free only after the
-            // current one is cleared.
+            // Only one pattern runs at a time. A new one is picked only on screen, and only after
+            // the current one is cleared.
             if (attackPattern == null)
             {
                 if (!this.outOfPlayBounds() && attackTimer.time >= attackTimer.Interval)
