@@ -14,7 +14,7 @@ namespace testShooterv1
             BulletType = type;
 
             // If target equals origin, Atan2(0, 0) returns 0, so the spread aims along positive x.
-            double targetAngle = Math.Atan2((double)(target - origin).Y, (double)(target - origin).X);
+            double targetAngle = Math.Atan2((target - origin).Y, (target - origin).X);
 
             AttackFrame frame1 = new AttackFrame(0);
             

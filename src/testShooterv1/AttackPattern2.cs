@@ -14,7 +14,7 @@ namespace testShooterv1
         {
             BulletType = type;
 
-            double angle = Math.Atan2((double)(target - origin).Y, (double)(target - origin).X);
+            double angle = Math.Atan2((target - origin).Y, (target - origin).X);
 
             // RandomInt's upper bound is treated here as exclusive, so the burst has 4 to 9
             // frames.

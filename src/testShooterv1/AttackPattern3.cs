@@ -14,7 +14,7 @@ namespace testShooterv1
             BulletType = type;
 
             // targetAngle is computed here but never read; the bullets use targetVector directly.
-            double targetAngle = Math.Atan2((double)(target - origin).Y, (double)(target - origin).X);
+            double targetAngle = Math.Atan2((target - origin).Y, (target - origin).X);
  
 
             // targetVector is left unnormalised, so its length equals the origin-to-target
@@ -22,7 +22,7 @@ namespace testShooterv1
             Vector2 targetVector = (target - origin);
             // Rotating (x, y) to (y, -x) gives a vector at right angles to the aim. For an aim of
             // (3, 4) this is (4, -3), which becomes (0.8, -0.6) once normalised.
-            Vector2 targetVectorPerp = new Vector2((float)targetVector.Y, (float)(targetVector.X*-1));
+            Vector2 targetVectorPerp = new Vector2(targetVector.Y, targetVector.X * -1);
             // If target equals origin, this vector is zero and normalising it yields NaN
             // components, which then reach every bullet's Origin.
             targetVectorPerp.Normalize();

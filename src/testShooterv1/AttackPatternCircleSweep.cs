@@ -16,7 +16,7 @@ namespace testShooterv1
         {
             // atan2(-1, 0) is -π/2, so the first ring starts pointing straight down along negative
             // y.
-            double targetAngle = Math.Atan2((double)-1, (double)0);
+            double targetAngle = Math.Atan2(-1, 0);
 
             BulletType = type;
 
@@ -25,17 +25,17 @@ namespace testShooterv1
                 AttackFrame frame = new AttackFrame(0);
 
                 Vector2 targetVector = new Vector2((float)Math.Cos(targetAngle), (float)Math.Sin(targetAngle));
-                Vector2 targetVectorPerp = new Vector2((float)targetVector.Y, (float)(targetVector.X * -1));
+                Vector2 targetVectorPerp = new Vector2(targetVector.Y, targetVector.X * -1);
 
                 // This offset is π/4, giving a second set of four directions 45° from the first.
-                double targetAngle2 = targetAngle + 0.7853981633974483;
+                double targetAngle2 = targetAngle + Math.PI / 4;
                 Vector2 targetVector2 = new Vector2((float)Math.Cos(targetAngle2), (float)Math.Sin(targetAngle2));
-                Vector2 targetVectorPerp2 = new Vector2((float)targetVector2.Y, (float)(targetVector2.X * -1));
+                Vector2 targetVectorPerp2 = new Vector2(targetVector2.Y, targetVector2.X * -1);
 
                 // A further π/8 gives the third set of four, at 67.5° from the first.
-                double targetAngle3 = targetAngle2 + (0.7853981633974483 / 2);
+                double targetAngle3 = targetAngle2 + Math.PI / 8;
                 Vector2 targetVector3 = new Vector2((float)Math.Cos(targetAngle3), (float)Math.Sin(targetAngle3));
-                Vector2 targetVectorPerp3 = new Vector2((float)targetVector3.Y, (float)(targetVector3.X * -1));
+                Vector2 targetVectorPerp3 = new Vector2(targetVector3.Y, targetVector3.X * -1);
 
 
                 // Each base vector, its opposite and its two perpendiculars give four directions
