@@ -29,11 +29,11 @@ namespace testShooterv1
 
             // One flee instance is shared by both reactions, so any state it keeps carries over
             // between bullet and player reactions.
-            ActionFlee a = new ActionFlee();
-            a.FleeSpeed = 0.5f;
+            ActionFlee flee = new ActionFlee();
+            flee.FleeSpeed = 0.5f;
 
-            bulletReaction = a;
-            playerReaction = a;
+            bulletReaction = flee;
+            playerReaction = flee;
         }
 
         public override Enemy create()

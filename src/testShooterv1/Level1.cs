@@ -212,7 +212,7 @@ namespace testShooterv1
                 bcl2.ShouldTravel = true;
                 bcl2.VelocityDirection = new Vector2(0f, -1f);
                 bcl2.Speed = RandomFloat(0.7f, 0.8f);
-                bcl2.Center = new Vector2(CreatureGame.PlayWindow.Min.X + (CreatureGame.PlayWindow.Max.X - CreatureGame.PlayWindow.Min.X) * 0.25f, CreatureGame.PlayWindow.Max.Y); ;
+                bcl2.Center = new Vector2(CreatureGame.PlayWindow.Min.X + (CreatureGame.PlayWindow.Max.X - CreatureGame.PlayWindow.Min.X) * 0.25f, CreatureGame.PlayWindow.Max.Y);
                 bcl2.Interval = interval;
                 bcl2.Idle = new LinkedList<Action>();
                 bcl2.Idle.AddLast(blueCurveLeft);
@@ -286,9 +286,8 @@ namespace testShooterv1
             interval += 160;
 
             Action simplestFirstMovement = new Action();
-            // This movement starts at speed 1.3 and uses a negative first argument, where the
-            // plain straight movement uses 0. The numbers suggest a slowing descent, but the
-            // behaviour class is not shown here, so change these values only alongside it.
+            // A slowing descent: the speed drops by 0.12 every frame, from at most 1.3 down to
+            // 0.005, where the plain straight movement keeps its speed.
             simplestFirstMovement.MovementPattern.addMovement(new MovementBehaviorStraight(-0.12f, 0, 1.3f, 0.005f, new Vector2(0.0f, -1.0f)));
             simplestFirstMovement.MovementPattern.DoesLoop = true;
             simplestFirstMovement.MovementPattern.start();

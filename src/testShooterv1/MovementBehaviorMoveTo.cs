@@ -105,7 +105,7 @@ namespace testShooterv1
             return totalTravelMult;
         }
 
-        public Vector2 EndDirection
+        public Vector2 EndLocation
         {
             get
             {
