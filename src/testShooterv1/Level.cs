@@ -135,10 +135,10 @@ namespace testShooterv1
                 enemy.CurrentIdleAction = enemy.Idle.First;
                 enemy.State = currentEnemyShell.Value.State;
 
-                // State 0 starts the enemy on its first idle action. Any other state takes the
-                // action stored in the shell. With State 0 and an empty Idle list, First is null
-                // and this would throw.
-                if (enemy.State == 0)
+                // Idle starts the enemy on its first idle action. Any other state takes the action
+                // stored in the shell. With Idle and an empty Idle list, First is null and this
+                // would throw.
+                if (enemy.State == Enemy.EnemyState.Idle)
                 {
                     enemy.CurrentAction = enemy.Idle.First.Value;
                 }
