@@ -735,37 +735,37 @@ namespace CreatureInvaders {
             // The move-to steps run for 10 and then 30 ticks. Each step's Interval is set to the
             // same number it was constructed with, and the two values are kept equal in every path
             // below.
-            MovementBehavior action1 = new MovementBehaviorMoveTo(incoming1, center,10,false,0.85f);
-            action1.Interval = 10;
-            MovementBehavior action2 = new MovementBehaviorMoveTo(center, leave1,30, true,0.8f);
-            action2.Interval = 30;
+            MovementBehavior mb1 = new MovementBehaviorMoveTo(incoming1, center,10,false,0.85f);
+            mb1.Interval = 10;
+            MovementBehavior mb2 = new MovementBehaviorMoveTo(center, leave1,30, true,0.8f);
+            mb2.Interval = 30;
             // Each Action object built here is assigned to exactly one enemy below. A second enemy
             // would share the same pattern state.
-            Action the1 = new Action();
-            the1.MovementPattern.addMovement(action1);
-            the1.MovementPattern.addMovement(action2);
+            Action action1 = new Action();
+            action1.MovementPattern.addMovement(mb1);
+            action1.MovementPattern.addMovement(mb2);
             // After the second step the enemy leaves sideways at speed 1.5. DoesLoop false makes
             // the pattern end there instead of repeating.
-            the1.MovementPattern.addMovement(new MovementBehaviorStraight(0.0f, 0, 1.5f, 1.5f, new Vector2(-1.0f, 0.0f)));
-            the1.MovementPattern.DoesLoop = false;
+            action1.MovementPattern.addMovement(new MovementBehaviorStraight(0.0f, 0, 1.5f, 1.5f, new Vector2(-1.0f, 0.0f)));
+            action1.MovementPattern.DoesLoop = false;
             // The pattern is started here, at construction time, before the enemy using it is
             // queued.
-            the1.MovementPattern.start();
+            action1.MovementPattern.start();
             // RemoveFromField lets the enemy be taken off the field when the action finishes, so a
             // departed enemy does not keep the level from ending.
-            the1.RemoveFromField = true;
+            action1.RemoveFromField = true;
 
-            MovementBehavior action3 = new MovementBehaviorMoveTo(incoming2, center,10,false,0.85f);
-            action3.Interval = 10;
-            MovementBehavior action4 = new MovementBehaviorMoveTo(center, leave2,30, true,0.8f);
-            action4.Interval = 30;
-            Action the2 = new Action();
-            the2.MovementPattern.addMovement(action3);
-            the2.MovementPattern.addMovement(action4);
-            the2.MovementPattern.addMovement(new MovementBehaviorStraight(0.0f, 0, 1.5f, 1.5f, new Vector2(1.0f, 0.0f)));
-            the2.MovementPattern.DoesLoop = false;
-            the2.MovementPattern.start();
-            the2.RemoveFromField = true;
+            MovementBehavior mb3 = new MovementBehaviorMoveTo(incoming2, center,10,false,0.85f);
+            mb3.Interval = 10;
+            MovementBehavior mb4 = new MovementBehaviorMoveTo(center, leave2,30, true,0.8f);
+            mb4.Interval = 30;
+            Action action2 = new Action();
+            action2.MovementPattern.addMovement(mb3);
+            action2.MovementPattern.addMovement(mb4);
+            action2.MovementPattern.addMovement(new MovementBehaviorStraight(0.0f, 0, 1.5f, 1.5f, new Vector2(1.0f, 0.0f)));
+            action2.MovementPattern.DoesLoop = false;
+            action2.MovementPattern.start();
+            action2.RemoveFromField = true;
 
                 Enemy tmpEnemy40 = CreatureGame.EnemyHash.createIt(3);
                     tmpEnemy40.ShouldTravel = true;
@@ -773,7 +773,7 @@ namespace CreatureInvaders {
                     tmpEnemy40.Speed = 1.0f;
                     tmpEnemy40.Origin = incoming1;
                     tmpEnemy40.Interval = tempInterval;
-                    tmpEnemy40.PlayerReaction = the1;
+                    tmpEnemy40.PlayerReaction = action1;
                     tmpEnemy40.State = Enemy.EnemyState.ReactingToPlayer;
                     tmpEnemy40.CurrentAction = tmpEnemy40.PlayerReaction;
                     tmpEnemy40.Hide();
@@ -784,7 +784,7 @@ namespace CreatureInvaders {
                     tmpEnemy41.Speed = 1.0f;
                     tmpEnemy41.Origin = incoming2;
                     tmpEnemy41.Interval = tempInterval;
-                    tmpEnemy41.PlayerReaction = the2;
+                    tmpEnemy41.PlayerReaction = action2;
                     tmpEnemy41.State = Enemy.EnemyState.ReactingToPlayer;
                     tmpEnemy41.CurrentAction = tmpEnemy41.PlayerReaction;
                     tmpEnemy41.Hide();
@@ -820,105 +820,105 @@ namespace CreatureInvaders {
             Vector2 leave1_1 = new Vector2(CreatureGame.PlayWindow.Min.X + (CreatureGame.PlayWindow.Max.X-CreatureGame.PlayWindow.Min.X) * XNACS1Base.RandomFloat(0.7f,0.85f), incoming1_1.Y + XNACS1Base.RandomFloat(-5.0f,5.0f));
             Vector2 leave1_2 = new Vector2(CreatureGame.PlayWindow.Min.X + (CreatureGame.PlayWindow.Max.X-CreatureGame.PlayWindow.Min.X) * XNACS1Base.RandomFloat(0.7f,0.85f), incoming1_2.Y + XNACS1Base.RandomFloat(-5.0f,5.0f));
             Vector2 leave1_3 = new Vector2(CreatureGame.PlayWindow.Min.X + (CreatureGame.PlayWindow.Max.X-CreatureGame.PlayWindow.Min.X) * XNACS1Base.RandomFloat(0.7f,0.85f), incoming1_3.Y + XNACS1Base.RandomFloat(-5.0f,5.0f));
-            MovementBehavior action1_0 = new MovementBehaviorMoveTo(incoming1_0, incoming1_0e, 10, false, 0.85f);
-            action1_0.Interval = 10;
-            MovementBehavior action1_1 = new MovementBehaviorMoveTo(incoming1_0e, leave1_0T, 30, true, 0.8f);
-            action1_1.Interval = 30;
+            MovementBehavior mb1_0 = new MovementBehaviorMoveTo(incoming1_0, incoming1_0e, 10, false, 0.85f);
+            mb1_0.Interval = 10;
+            MovementBehavior mb1_1 = new MovementBehaviorMoveTo(incoming1_0e, leave1_0T, 30, true, 0.8f);
+            mb1_1.Interval = 30;
             // This attack action fires rightward for enemies coming from the left. The mirrored
             // set below fires leftward.
-            Action the1n = new ActionAttackWithDirection(new Vector2(1.0f, 0.0f));
-            the1n.MovementPattern.addMovement(action1_0);
-            the1n.MovementPattern.addMovement(action1_1);
-            the1n.MovementPattern.addMovement(new MovementBehaviorStraight(0.0f, 0, 1.5f, 1.5f, new Vector2(-1.0f, 0.0f)));
-            the1n.MovementPattern.DoesLoop = false;
-            the1n.MovementPattern.start();
-            the1n.RemoveFromField = true;
+            Action action1n = new ActionAttackWithDirection(new Vector2(1.0f, 0.0f));
+            action1n.MovementPattern.addMovement(mb1_0);
+            action1n.MovementPattern.addMovement(mb1_1);
+            action1n.MovementPattern.addMovement(new MovementBehaviorStraight(0.0f, 0, 1.5f, 1.5f, new Vector2(-1.0f, 0.0f)));
+            action1n.MovementPattern.DoesLoop = false;
+            action1n.MovementPattern.start();
+            action1n.RemoveFromField = true;
 
 
-            MovementBehavior action1_1_0 = new MovementBehaviorMoveTo(incoming1_1, incoming1_1e, 10, false, 0.85f);
-            action1_1_0.Interval = 10;
-            MovementBehavior action1_1_1 = new MovementBehaviorMoveTo(incoming1_1e, leave1_1T, 30, true, 0.8f);
-            action1_1_1.Interval = 30;
-            Action the1n_1 = new ActionAttackWithDirection(new Vector2(1.0f, 0.0f));
-            the1n_1.MovementPattern.addMovement(action1_1_0);
-            the1n_1.MovementPattern.addMovement(action1_1_1);
-            the1n_1.MovementPattern.addMovement(new MovementBehaviorStraight(0.0f, 0, 1.5f, 1.5f, new Vector2(-1.0f, 0.0f)));
-            the1n_1.MovementPattern.DoesLoop = false;
-            the1n_1.MovementPattern.start();
-            the1n_1.RemoveFromField = true;
+            MovementBehavior mb1_1_0 = new MovementBehaviorMoveTo(incoming1_1, incoming1_1e, 10, false, 0.85f);
+            mb1_1_0.Interval = 10;
+            MovementBehavior mb1_1_1 = new MovementBehaviorMoveTo(incoming1_1e, leave1_1T, 30, true, 0.8f);
+            mb1_1_1.Interval = 30;
+            Action action1n_1 = new ActionAttackWithDirection(new Vector2(1.0f, 0.0f));
+            action1n_1.MovementPattern.addMovement(mb1_1_0);
+            action1n_1.MovementPattern.addMovement(mb1_1_1);
+            action1n_1.MovementPattern.addMovement(new MovementBehaviorStraight(0.0f, 0, 1.5f, 1.5f, new Vector2(-1.0f, 0.0f)));
+            action1n_1.MovementPattern.DoesLoop = false;
+            action1n_1.MovementPattern.start();
+            action1n_1.RemoveFromField = true;
 
-            MovementBehavior action1_2_0 = new MovementBehaviorMoveTo(incoming1_2, incoming1_2e, 10, false, 0.85f);
-            action1_2_0.Interval = 10;
-            MovementBehavior action1_2_1 = new MovementBehaviorMoveTo(incoming1_2e, leave1_2T, 30, true, 0.8f);
-            action1_2_1.Interval = 30;
-            Action the1n_2 = new ActionAttackWithDirection(new Vector2(1.0f, 0.0f));
-            the1n_2.MovementPattern.addMovement(action1_2_0);
-            the1n_2.MovementPattern.addMovement(action1_2_1);
-            the1n_2.MovementPattern.addMovement(new MovementBehaviorStraight(0.0f, 0, 1.5f, 1.5f, new Vector2(-1.0f, 0.0f)));
-            the1n_2.MovementPattern.DoesLoop = false;
-            the1n_2.MovementPattern.start();
-            the1n_2.RemoveFromField = true;
+            MovementBehavior mb1_2_0 = new MovementBehaviorMoveTo(incoming1_2, incoming1_2e, 10, false, 0.85f);
+            mb1_2_0.Interval = 10;
+            MovementBehavior mb1_2_1 = new MovementBehaviorMoveTo(incoming1_2e, leave1_2T, 30, true, 0.8f);
+            mb1_2_1.Interval = 30;
+            Action action1n_2 = new ActionAttackWithDirection(new Vector2(1.0f, 0.0f));
+            action1n_2.MovementPattern.addMovement(mb1_2_0);
+            action1n_2.MovementPattern.addMovement(mb1_2_1);
+            action1n_2.MovementPattern.addMovement(new MovementBehaviorStraight(0.0f, 0, 1.5f, 1.5f, new Vector2(-1.0f, 0.0f)));
+            action1n_2.MovementPattern.DoesLoop = false;
+            action1n_2.MovementPattern.start();
+            action1n_2.RemoveFromField = true;
 
-            MovementBehavior action1_3_0 = new MovementBehaviorMoveTo(incoming1_3, incoming1_3e, 10, false, 0.85f);
-            action1_3_0.Interval = 10;
-            MovementBehavior action1_3_1 = new MovementBehaviorMoveTo(incoming1_3e, leave1_3T, 30, true, 0.8f);
-            action1_3_1.Interval = 30;
-            Action the1n_3 = new ActionAttackWithDirection(new Vector2(1.0f, 0.0f));
-            the1n_3.MovementPattern.addMovement(action1_3_0);
-            the1n_3.MovementPattern.addMovement(action1_3_1);
-            the1n_3.MovementPattern.addMovement(new MovementBehaviorStraight(0.0f, 0, 1.5f, 1.5f, new Vector2(-1.0f, 0.0f)));
-            the1n_3.MovementPattern.DoesLoop = false;
-            the1n_3.MovementPattern.start();
-            the1n_3.RemoveFromField = true;
+            MovementBehavior mb1_3_0 = new MovementBehaviorMoveTo(incoming1_3, incoming1_3e, 10, false, 0.85f);
+            mb1_3_0.Interval = 10;
+            MovementBehavior mb1_3_1 = new MovementBehaviorMoveTo(incoming1_3e, leave1_3T, 30, true, 0.8f);
+            mb1_3_1.Interval = 30;
+            Action action1n_3 = new ActionAttackWithDirection(new Vector2(1.0f, 0.0f));
+            action1n_3.MovementPattern.addMovement(mb1_3_0);
+            action1n_3.MovementPattern.addMovement(mb1_3_1);
+            action1n_3.MovementPattern.addMovement(new MovementBehaviorStraight(0.0f, 0, 1.5f, 1.5f, new Vector2(-1.0f, 0.0f)));
+            action1n_3.MovementPattern.DoesLoop = false;
+            action1n_3.MovementPattern.start();
+            action1n_3.RemoveFromField = true;
 
-            MovementBehavior action2_0 = new MovementBehaviorMoveTo(incoming1_0r, incoming1_0e, 10, false, 0.85f);
-            action2_0.Interval = 10;
-            MovementBehavior action2_1 = new MovementBehaviorMoveTo(incoming1_0e, leave1_0, 30, true, 0.8f);
-            action2_1.Interval = 30;
-            Action the2n = new ActionAttackWithDirection(new Vector2(-1.0f, 0.0f));
-            the2n.MovementPattern.addMovement(action2_0);
-            the2n.MovementPattern.addMovement(action2_1);
-            the2n.MovementPattern.addMovement(new MovementBehaviorStraight(0.0f, 0, 1.5f, 1.5f, new Vector2(1.0f, 0.0f)));
-            the2n.MovementPattern.DoesLoop = false;
-            the2n.MovementPattern.start();
-            the2n.RemoveFromField = true;
+            MovementBehavior mb2_0 = new MovementBehaviorMoveTo(incoming1_0r, incoming1_0e, 10, false, 0.85f);
+            mb2_0.Interval = 10;
+            MovementBehavior mb2_1 = new MovementBehaviorMoveTo(incoming1_0e, leave1_0, 30, true, 0.8f);
+            mb2_1.Interval = 30;
+            Action action2n = new ActionAttackWithDirection(new Vector2(-1.0f, 0.0f));
+            action2n.MovementPattern.addMovement(mb2_0);
+            action2n.MovementPattern.addMovement(mb2_1);
+            action2n.MovementPattern.addMovement(new MovementBehaviorStraight(0.0f, 0, 1.5f, 1.5f, new Vector2(1.0f, 0.0f)));
+            action2n.MovementPattern.DoesLoop = false;
+            action2n.MovementPattern.start();
+            action2n.RemoveFromField = true;
 
 
-            MovementBehavior action2_1_0 = new MovementBehaviorMoveTo(incoming1_1r, incoming1_1e, 10, false, 0.85f);
-            action2_1_0.Interval = 10;
-            MovementBehavior action2_1_1 = new MovementBehaviorMoveTo(incoming1_1e, leave1_1, 30, true, 0.8f);
-            action2_1_1.Interval = 30;
-            Action the2n_1 = new ActionAttackWithDirection(new Vector2(-1.0f, 0.0f));
-            the2n_1.MovementPattern.addMovement(action2_1_0);
-            the2n_1.MovementPattern.addMovement(action2_1_1);
-            the2n_1.MovementPattern.addMovement(new MovementBehaviorStraight(0.0f, 0, 1.5f, 1.5f, new Vector2(1.0f, 0.0f)));
-            the2n_1.MovementPattern.DoesLoop = false;
-            the2n_1.MovementPattern.start();
-            the2n_1.RemoveFromField = true;
+            MovementBehavior mb2_1_0 = new MovementBehaviorMoveTo(incoming1_1r, incoming1_1e, 10, false, 0.85f);
+            mb2_1_0.Interval = 10;
+            MovementBehavior mb2_1_1 = new MovementBehaviorMoveTo(incoming1_1e, leave1_1, 30, true, 0.8f);
+            mb2_1_1.Interval = 30;
+            Action action2n_1 = new ActionAttackWithDirection(new Vector2(-1.0f, 0.0f));
+            action2n_1.MovementPattern.addMovement(mb2_1_0);
+            action2n_1.MovementPattern.addMovement(mb2_1_1);
+            action2n_1.MovementPattern.addMovement(new MovementBehaviorStraight(0.0f, 0, 1.5f, 1.5f, new Vector2(1.0f, 0.0f)));
+            action2n_1.MovementPattern.DoesLoop = false;
+            action2n_1.MovementPattern.start();
+            action2n_1.RemoveFromField = true;
 
-            MovementBehavior action2_2_0 = new MovementBehaviorMoveTo(incoming1_2r, incoming1_2e, 10, false, 0.85f);
-            action2_2_0.Interval = 10;
-            MovementBehavior action2_2_1 = new MovementBehaviorMoveTo(incoming1_2e, leave1_2, 30, true, 0.8f);
-            action2_2_1.Interval = 30;
-            Action the2n_2 = new ActionAttackWithDirection(new Vector2(-1.0f, 0.0f));
-            the2n_2.MovementPattern.addMovement(action2_2_0);
-            the2n_2.MovementPattern.addMovement(action2_2_1);
-            the2n_2.MovementPattern.addMovement(new MovementBehaviorStraight(0.0f, 0, 1.5f, 1.5f, new Vector2(1.0f, 0.0f)));
-            the2n_2.MovementPattern.DoesLoop = false;
-            the2n_2.MovementPattern.start();
-            the2n_2.RemoveFromField = true;
+            MovementBehavior mb2_2_0 = new MovementBehaviorMoveTo(incoming1_2r, incoming1_2e, 10, false, 0.85f);
+            mb2_2_0.Interval = 10;
+            MovementBehavior mb2_2_1 = new MovementBehaviorMoveTo(incoming1_2e, leave1_2, 30, true, 0.8f);
+            mb2_2_1.Interval = 30;
+            Action action2n_2 = new ActionAttackWithDirection(new Vector2(-1.0f, 0.0f));
+            action2n_2.MovementPattern.addMovement(mb2_2_0);
+            action2n_2.MovementPattern.addMovement(mb2_2_1);
+            action2n_2.MovementPattern.addMovement(new MovementBehaviorStraight(0.0f, 0, 1.5f, 1.5f, new Vector2(1.0f, 0.0f)));
+            action2n_2.MovementPattern.DoesLoop = false;
+            action2n_2.MovementPattern.start();
+            action2n_2.RemoveFromField = true;
 
-            MovementBehavior action2_3_0 = new MovementBehaviorMoveTo(incoming1_3r, incoming1_3e, 10, false, 0.85f);
-            action2_3_0.Interval = 10;
-            MovementBehavior action2_3_1 = new MovementBehaviorMoveTo(incoming1_3e, leave1_3, 30, true, 0.8f);
-            action2_3_1.Interval = 30;
-            Action the2n_3 = new ActionAttackWithDirection(new Vector2(-1.0f, 0.0f));
-            the2n_3.MovementPattern.addMovement(action2_3_0);
-            the2n_3.MovementPattern.addMovement(action2_3_1);
-            the2n_3.MovementPattern.addMovement(new MovementBehaviorStraight(0.0f, 0, 1.5f, 1.5f, new Vector2(1.0f, 0.0f)));
-            the2n_3.MovementPattern.DoesLoop = false;
-            the2n_3.MovementPattern.start();
-            the2n_3.RemoveFromField = true;
+            MovementBehavior mb2_3_0 = new MovementBehaviorMoveTo(incoming1_3r, incoming1_3e, 10, false, 0.85f);
+            mb2_3_0.Interval = 10;
+            MovementBehavior mb2_3_1 = new MovementBehaviorMoveTo(incoming1_3e, leave1_3, 30, true, 0.8f);
+            mb2_3_1.Interval = 30;
+            Action action2n_3 = new ActionAttackWithDirection(new Vector2(-1.0f, 0.0f));
+            action2n_3.MovementPattern.addMovement(mb2_3_0);
+            action2n_3.MovementPattern.addMovement(mb2_3_1);
+            action2n_3.MovementPattern.addMovement(new MovementBehaviorStraight(0.0f, 0, 1.5f, 1.5f, new Vector2(1.0f, 0.0f)));
+            action2n_3.MovementPattern.DoesLoop = false;
+            action2n_3.MovementPattern.start();
+            action2n_3.RemoveFromField = true;
 
                 // Eight enemies share Interval 1131, one per lane per side. Each enemy's Origin is
                 // the first point of its own path, so the path starts where the enemy appears.
@@ -928,7 +928,7 @@ namespace CreatureInvaders {
                     tmpEnemy42.Speed = 1f;
                     tmpEnemy42.Origin = incoming1_0;
                     tmpEnemy42.Interval = tempInterval;
-                    tmpEnemy42.PlayerReaction = the1n;
+                    tmpEnemy42.PlayerReaction = action1n;
                     tmpEnemy42.State = Enemy.EnemyState.ReactingToPlayer;
                     tmpEnemy42.CurrentAction = tmpEnemy42.PlayerReaction;
                     tmpEnemy42.Hide();
@@ -940,7 +940,7 @@ namespace CreatureInvaders {
                     tmpEnemy43.Speed = 1f;
                     tmpEnemy43.Origin = incoming1_1;
                     tmpEnemy43.Interval = tempInterval;
-                    tmpEnemy43.PlayerReaction = the1n_1;
+                    tmpEnemy43.PlayerReaction = action1n_1;
                     tmpEnemy43.State = Enemy.EnemyState.ReactingToPlayer;
                     tmpEnemy43.CurrentAction = tmpEnemy43.PlayerReaction;
                     tmpEnemy43.Hide();
@@ -952,7 +952,7 @@ namespace CreatureInvaders {
                     tmpEnemy44.Speed = 1f;
                     tmpEnemy44.Origin = incoming1_2;
                     tmpEnemy44.Interval = tempInterval;
-                    tmpEnemy44.PlayerReaction = the1n_2;
+                    tmpEnemy44.PlayerReaction = action1n_2;
                     tmpEnemy44.State = Enemy.EnemyState.ReactingToPlayer;
                     tmpEnemy44.CurrentAction = tmpEnemy44.PlayerReaction;
                     tmpEnemy44.Hide();
@@ -964,7 +964,7 @@ namespace CreatureInvaders {
                     tmpEnemy45.Speed = 1f;
                     tmpEnemy45.Origin = incoming1_3;
                     tmpEnemy45.Interval = tempInterval;
-                    tmpEnemy45.PlayerReaction = the1n_3;
+                    tmpEnemy45.PlayerReaction = action1n_3;
                     tmpEnemy45.State = Enemy.EnemyState.ReactingToPlayer;
                     tmpEnemy45.CurrentAction = tmpEnemy45.PlayerReaction;
                     tmpEnemy45.Hide();
@@ -976,7 +976,7 @@ namespace CreatureInvaders {
                     tmpEnemy46.Speed = 1f;
                     tmpEnemy46.Origin = incoming1_0r;
                     tmpEnemy46.Interval = tempInterval;
-                    tmpEnemy46.PlayerReaction = the2n;
+                    tmpEnemy46.PlayerReaction = action2n;
                     tmpEnemy46.State = Enemy.EnemyState.ReactingToPlayer;
                     tmpEnemy46.CurrentAction = tmpEnemy46.PlayerReaction;
                     tmpEnemy46.Hide();
@@ -988,7 +988,7 @@ namespace CreatureInvaders {
                     tmpEnemy47.Speed = 1f;
                     tmpEnemy47.Origin = incoming1_1r;
                     tmpEnemy47.Interval = tempInterval;
-                    tmpEnemy47.PlayerReaction = the2n_1;
+                    tmpEnemy47.PlayerReaction = action2n_1;
                     tmpEnemy47.State = Enemy.EnemyState.ReactingToPlayer;
                     tmpEnemy47.CurrentAction = tmpEnemy47.PlayerReaction;
                     tmpEnemy47.Hide();
@@ -1000,7 +1000,7 @@ namespace CreatureInvaders {
                     tmpEnemy48.Speed = 1f;
                     tmpEnemy48.Origin = incoming1_2r;
                     tmpEnemy48.Interval = tempInterval;
-                    tmpEnemy48.PlayerReaction = the2n_2;
+                    tmpEnemy48.PlayerReaction = action2n_2;
                     tmpEnemy48.State = Enemy.EnemyState.ReactingToPlayer;
                     tmpEnemy48.CurrentAction = tmpEnemy48.PlayerReaction;
                     tmpEnemy48.Hide();
@@ -1012,7 +1012,7 @@ namespace CreatureInvaders {
                     tmpEnemy49.Speed = 1f;
                     tmpEnemy49.Origin = incoming1_3r;
                     tmpEnemy49.Interval = tempInterval;
-                    tmpEnemy49.PlayerReaction = the2n_3;
+                    tmpEnemy49.PlayerReaction = action2n_3;
                     tmpEnemy49.State = Enemy.EnemyState.ReactingToPlayer;
                     tmpEnemy49.CurrentAction = tmpEnemy49.PlayerReaction;
                     tmpEnemy49.Hide();
