@@ -21,24 +21,24 @@ namespace CreatureInvaders
 
             for (int i = 0; i < iterations; i++)
             {
-                AttackFrame aFrame1 = new AttackFrame(2);
-                Bullet bullet4 = CreatureGame.BulletPool.GetItem();
-                bullet4.Type = type;
+                AttackFrame aFrame = new AttackFrame(2);
+                Bullet bullet = CreatureGame.BulletPool.GetItem();
+                bullet.Type = type;
                 // Cos and sin take one random offset, so the direction is a unit vector within
                 // ±0.5 rad.
                 double spread = orientation + XNACS1Base.RandomFloat(-0.5f, 0.5f);
-                bullet4.VelocityDirection = (new Vector2((float)Math.Cos(spread), (float)Math.Sin(spread)));
-                bullet4.Speed = 1;
-                bullet4.ShouldTravel = true;
+                bullet.VelocityDirection = (new Vector2((float)Math.Cos(spread), (float)Math.Sin(spread)));
+                bullet.Speed = 1;
+                bullet.ShouldTravel = true;
                 // The behaviour's direction is drawn separately from VelocityDirection above, so
                 // the two can differ. Speed drops by 0.1 every 3 ticks, from 1 down to at least
                 // 0.25.
                 spread = orientation + XNACS1Base.RandomFloat(-0.5f, 0.5f);
-                bullet4.Behavior = new MovementBehaviorStraight(-0.1f, 3, 1f, 0.25f, new Vector2((float)Math.Cos(spread), (float)Math.Sin(spread)));
+                bullet.Behavior = new MovementBehaviorStraight(-0.1f, 3, 1f, 0.25f, new Vector2((float)Math.Cos(spread), (float)Math.Sin(spread)));
 
-                aFrame1.addBullet(bullet4);
+                aFrame.addBullet(bullet);
 
-                addFrame(aFrame1);
+                addFrame(aFrame);
             }
             start();
         }
